@@ -1,0 +1,304 @@
+namespace lorrelio.report
+{
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Drawing.Drawing2D;
+    using System.Drawing.Text;
+    using System.Windows.Forms;
+
+    public class reportPrices : UserControl
+    {
+        private MyPictureBox picreportPrices;
+        private float LineState1;
+        private float LineState2;
+        private float LineState3;
+        private float item1LineState;
+        private float item2LineState;
+        private float item3LineState;
+        private float item4LineState;
+        private float item5LineState;
+        private Container components = null;
+        private Color lineColor = Color.HotPink;
+        private Font titleFont = new Font("Arial", 10f, FontStyle.Bold);
+        private Brush titleColor = Brushes.Black;
+        private string titleString1 = "项目";
+        private string titleString2 = "不好";
+        private string titleString3 = "一般";
+        private string titleString4 = " 好 ";
+        private Font itemFont = new Font("Arial", 10f);
+        private Font itemFontABC = new Font("Arial", 10f);
+        private Brush itemColor = Brushes.Black;
+        private string itemString1 = "心 率:";
+        private string itemString2 = "血 氧:";
+        private string itemString3 = "微循环:";
+        private string itemString4 = "收缩压:";
+        private string itemString5 = "舒张压:";
+        private string itemString6 = "RR:";
+        private string itemString7 = "SDNN:";
+        private string itemString8 = "RMSSD:";
+        private string itemString9 = "NN50:";
+        private string itemString10 = "PNN50";
+        private Color itemLineColor1 = Color.SkyBlue;
+        private Color itemLineColor2 = Color.SkyBlue;
+        private Color itemLineColor3 = Color.SkyBlue;
+        private Color itemLineColor4 = Color.SkyBlue;
+        private Color itemLineColor5 = Color.SkyBlue;
+        private Color itemLineColor6 = Color.SkyBlue;
+        private Color itemLineColor7 = Color.SkyBlue;
+        private Color itemLineColor8 = Color.SkyBlue;
+        private Color itemLineColor9 = Color.SkyBlue;
+        private Color itemLineColor10 = Color.SkyBlue;
+        private float item6LineState = 3f;
+        private float item7LineState = 2f;
+        private float item8LineState = 3f;
+        private float item9LineState = 2f;
+        private float item10LineState = 3f;
+
+        public reportPrices()
+        {
+            this.InitializeComponent();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.picreportPrices = new MyPictureBox();
+            base.SuspendLayout();
+            this.picreportPrices.Anchor = AnchorStyles.Right;
+            this.picreportPrices.BackColor = Color.Transparent;
+            this.picreportPrices.Dock = DockStyle.Fill;
+            this.picreportPrices.Location = new Point(0, 0);
+            this.picreportPrices.Name = "picBloodstate";
+            this.picreportPrices.Size = new Size(0x1f4, 330);
+            this.picreportPrices.TabIndex = 0;
+            this.picreportPrices.TabStop = false;
+            this.picreportPrices.Resize += new EventHandler(this.picreportPrices_Resize);
+            base.Controls.Add(this.picreportPrices);
+            base.Name = "Bloodstate";
+            base.Size = this.picreportPrices.Size;
+            base.Load += new EventHandler(this.picreportPrices_Load);
+            base.ResumeLayout(false);
+            base.PerformLayout();
+        }
+
+        public float Item1LineState
+        {
+            get => 
+                this.item1LineState;
+            set => 
+                this.item1LineState = value;
+        }
+
+        public float Item2LineState
+        {
+            get => 
+                this.item2LineState;
+            set => 
+                this.item2LineState = value;
+        }
+
+        public float Item3LineState
+        {
+            get => 
+                this.item3LineState;
+            set => 
+                this.item3LineState = value;
+        }
+
+        public float Item4LineState
+        {
+            get => 
+                this.item4LineState;
+            set => 
+                this.item4LineState = value;
+        }
+
+        public float Item5LineState
+        {
+            get => 
+                this.item5LineState;
+            set => 
+                this.item5LineState = value;
+        }
+
+        public float Item6LineState
+        {
+            get => 
+                this.item6LineState;
+            set => 
+                this.item6LineState = value;
+        }
+
+        public float Item7LineState
+        {
+            get => 
+                this.item7LineState;
+            set => 
+                this.item7LineState = value;
+        }
+
+        public float Item8LineState
+        {
+            get => 
+                this.item8LineState;
+            set => 
+                this.item8LineState = value;
+        }
+
+        public float Item9LineState
+        {
+            get => 
+                this.item9LineState;
+            set => 
+                this.item9LineState = value;
+        }
+
+        public float Item10LineState
+        {
+            get => 
+                this.item10LineState;
+            set => 
+                this.item10LineState = value;
+        }
+
+        private Bitmap RefBackGround()
+        {
+            Bitmap image = new Bitmap(this.picreportPrices.Width, this.picreportPrices.Height);
+            Graphics graphics = Graphics.FromImage(image);
+            graphics.SmoothingMode = SmoothingMode.AntiAlias;
+            graphics.TextRenderingHint = TextRenderingHint.AntiAlias;
+            graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
+            graphics.CompositingQuality = CompositingQuality.HighQuality;
+            graphics.TextRenderingHint = TextRenderingHint.AntiAliasGridFit;
+            int num = 10;
+            Rectangle rect = new Rectangle(1, 1, this.picreportPrices.Width - 3, this.picreportPrices.Height - 3);
+            GraphicsPath path = new GraphicsPath();
+            path.StartFigure();
+            path.AddArc(new Rectangle(rect.Location, new Size(2 * num, 2 * num)), 180f, 90f);
+            path.AddLine(new Point(rect.X + num, rect.Y), new Point(rect.Right - num, rect.Y));
+            path.AddArc(new Rectangle(new Point(rect.Right - (2 * num), rect.Y), new Size(2 * num, 2 * num)), 270f, 90f);
+            path.AddLine(new Point(rect.Right, rect.Y + num), new Point(rect.Right, rect.Bottom - num));
+            path.AddArc(new Rectangle(new Point(rect.Right - (2 * num), rect.Bottom - (2 * num)), new Size(2 * num, 2 * num)), 0f, 90f);
+            path.AddLine(new Point(rect.Right - num, rect.Bottom), new Point(rect.X + num, rect.Bottom));
+            path.AddArc(new Rectangle(new Point(rect.X, rect.Bottom - (2 * num)), new Size(2 * num, 2 * num)), 90f, 90f);
+            path.AddLine(new Point(rect.X, rect.Bottom - num), new Point(rect.X, rect.Y + num));
+            path.CloseFigure();
+            graphics.DrawPath(new Pen(this.lineColor, 5f), path);
+            graphics.FillPath(Brushes.White, path);
+            Pen pen = new Pen(this.lineColor, 1f);
+            graphics.DrawLine(pen, (int) (base.Width / 4), 0, (int) (base.Width / 4), base.Height);
+            graphics.DrawLine(pen, (int) ((base.Width / 4) * 2), 0, (int) ((base.Width / 4) * 2), base.Height);
+            graphics.DrawLine(pen, (int) ((base.Width / 4) * 3), 0, (int) ((base.Width / 4) * 3), base.Height);
+            float y = (base.Height / 11) / 2;
+            y -= this.titleFont.Size / 2f;
+            graphics.DrawString(this.titleString1, this.titleFont, this.titleColor, (float) (((base.Width / 4) / 2) - (this.titleString1.Length * (this.titleFont.Size / 1.5))), y);
+            graphics.DrawString(this.titleString2, this.titleFont, this.titleColor, (float) (((base.Width / 4) * 1.5) - (this.titleString1.Length * (this.titleFont.Size / 1.5))), y);
+            graphics.DrawString(this.titleString3, this.titleFont, this.titleColor, (float) (((base.Width / 4) * 2.5) - (this.titleString1.Length * (this.titleFont.Size / 1.5))), y);
+            graphics.DrawString(this.titleString4, this.titleFont, this.titleColor, (float) (((base.Width / 4) * 3.5) - (this.titleString1.Length * (this.titleFont.Size / 1.5))), y);
+            float num2 = base.Height / 11;
+            graphics.DrawLine(pen, (float) 0f, (float) (num2 * 1f), (float) base.Width, (float) (num2 * 1f));
+            graphics.DrawLine(pen, (float) 0f, (float) (num2 * 2f), (float) base.Width, (float) (num2 * 2f));
+            graphics.DrawLine(pen, (float) 0f, (float) (num2 * 3f), (float) base.Width, (float) (num2 * 3f));
+            graphics.DrawLine(pen, (float) 0f, (float) (num2 * 4f), (float) base.Width, (float) (num2 * 4f));
+            graphics.DrawLine(pen, (float) 0f, (float) (num2 * 5f), (float) base.Width, (float) (num2 * 5f));
+            graphics.DrawLine(pen, (float) 0f, (float) (num2 * 6f), (float) base.Width, (float) (num2 * 6f));
+            graphics.DrawLine(pen, (float) 0f, (float) (num2 * 7f), (float) base.Width, (float) (num2 * 7f));
+            graphics.DrawLine(pen, (float) 0f, (float) (num2 * 8f), (float) base.Width, (float) (num2 * 8f));
+            graphics.DrawLine(pen, (float) 0f, (float) (num2 * 9f), (float) base.Width, (float) (num2 * 9f));
+            graphics.DrawLine(pen, (float) 0f, (float) (num2 * 10f), (float) base.Width, (float) (num2 * 10f));
+            float x = (float) (((base.Width / 4) / 2) - (this.titleString1.Length * (this.titleFont.Size / 1.5)));
+            graphics.DrawString(this.itemString1, this.itemFont, this.itemColor, x, (num2 * 1.5f) - (this.titleFont.Size / 2f));
+            graphics.DrawString(this.itemString2, this.itemFont, this.itemColor, x, (num2 * 2.5f) - (this.titleFont.Size / 2f));
+            graphics.DrawString(this.itemString3, this.itemFont, this.itemColor, x, (num2 * 3.5f) - (this.titleFont.Size / 2f));
+            graphics.DrawString(this.itemString4, this.itemFont, this.itemColor, x, (num2 * 4.5f) - (this.titleFont.Size / 2f));
+            graphics.DrawString(this.itemString5, this.itemFont, this.itemColor, x, (num2 * 5.5f) - (this.titleFont.Size / 2f));
+            graphics.DrawString(this.itemString6, this.itemFontABC, this.itemColor, x, (num2 * 6.5f) - (this.titleFont.Size / 2f));
+            graphics.DrawString(this.itemString7, this.itemFontABC, this.itemColor, x, (num2 * 7.5f) - (this.titleFont.Size / 2f));
+            graphics.DrawString(this.itemString8, this.itemFontABC, this.itemColor, x, (num2 * 8.5f) - (this.titleFont.Size / 2f));
+            graphics.DrawString(this.itemString9, this.itemFontABC, this.itemColor, x, (num2 * 9.5f) - (this.titleFont.Size / 2f));
+            graphics.DrawString(this.itemString10, this.itemFontABC, this.itemColor, x, (num2 * 10.5f) - (this.titleFont.Size / 2f));
+
+            return image;
+        }
+
+        public void ShowreportPrices()
+        {
+            Bitmap backGround = this.RefBackGround();
+            Graphics graphics = Graphics.FromImage(backGround);
+            graphics.SmoothingMode = SmoothingMode.AntiAlias;
+            graphics.TextRenderingHint = TextRenderingHint.AntiAlias;
+            graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
+            graphics.CompositingQuality = CompositingQuality.HighQuality;
+            graphics.TextRenderingHint = TextRenderingHint.AntiAliasGridFit;
+            float num = base.Height / 11;
+            float width = (base.Height / 14);
+            graphics.DrawLine(new Pen(this.itemLineColor1, width), (float) (base.Width / 4), (float) ((num * 2f) - (width / 1.5f)), this.Item1LineState, (float) ((num * 2f) - (width / 1.5f)));
+            graphics.DrawLine(new Pen(this.itemLineColor2, width), (float) (base.Width / 4), (float) ((num * 3f) - (width / 1.5f)), this.Item2LineState, (float) ((num * 3f) - (width / 1.5f)));
+            graphics.DrawLine(new Pen(this.itemLineColor3, width), (float) (base.Width / 4), (float) ((num * 4f) - (width / 1.5f)), this.Item3LineState, (float) ((num * 4f) - (width / 1.5f)));
+            graphics.DrawLine(new Pen(this.itemLineColor4, width), (float) (base.Width / 4), (float) ((num * 5f) - (width / 1.5f)), this.Item4LineState, (float) ((num * 5f) - (width / 1.5f)));
+            graphics.DrawLine(new Pen(this.itemLineColor5, width), (float) (base.Width / 4), (float) ((num * 6f) - (width / 1.5f)), this.Item5LineState, (float) ((num * 6f) - (width / 1.5f)));
+            this.Item6LineState = this.LineStateChange(this.Item6LineState);
+            graphics.DrawLine(new Pen(this.itemLineColor6, width), (float) (base.Width / 4), (float) ((num * 7f) - (width / 1.5f)), this.Item6LineState, (float) ((num * 7f) - (width / 1.5f)));
+            this.Item7LineState = this.LineStateChange(this.Item7LineState);
+            graphics.DrawLine(new Pen(this.itemLineColor7, width), (float) (base.Width / 4), (float) ((num * 8f) - (width / 1.5f)), this.Item7LineState, (float) ((num * 8f) - (width / 1.5f)));
+            this.Item8LineState = this.LineStateChange(this.Item8LineState);
+            graphics.DrawLine(new Pen(this.itemLineColor8, width), (float) (base.Width / 4), (float) ((num * 9f) - (width / 1.5f)), this.Item8LineState, (float) ((num * 9f) - (width / 1.5f)));
+            this.Item9LineState = this.LineStateChange(this.Item9LineState);
+            graphics.DrawLine(new Pen(this.itemLineColor9, width), (float) (base.Width / 4), (float) ((num * 10f) - (width / 1.5f)), this.Item9LineState, (float) ((num * 10f) - (width / 1.5f)));
+            this.Item10LineState = this.LineStateChange(this.Item10LineState);
+            graphics.DrawLine(new Pen(this.itemLineColor10, width), (float) (base.Width / 4), (float) ((num * 11f) - (width / 1.5f)), this.Item10LineState, (float) ((num * 11f) - (width / 1.5f)));
+            this.picreportPrices.Image = backGround;
+        }
+
+        public void setDataView(float item1, float item2, float item3, float item4, float item5)
+        {
+            this.Item1LineState = this.LineStateChange(item1);
+            this.Item2LineState = this.LineStateChange(item2);
+            this.Item3LineState = this.LineStateChange(item3);
+            this.Item4LineState = this.LineStateChange(item4);
+            this.Item5LineState = this.LineStateChange(item5);
+        }
+
+        private float LineStateChange(float LineState)
+        {
+            float num = 0f;
+            this.LineState1 = (float) ((base.Width / 4) * 1.5);
+            this.LineState2 = (float) ((base.Width / 4) * 2.5);
+            this.LineState3 = (float) ((base.Width / 4) * 3.5);
+            switch (LineState)
+            {
+                case 1f:
+                    LineState = this.LineState1;
+                    return (float) ((base.Width / 4) * 1.5);
+
+                case 2f:
+                    LineState = this.LineState2;
+                    return (float) ((base.Width / 4) * 2.5);
+
+                case 3f:
+                    LineState = this.LineState3;
+                    return (float) ((base.Width / 4) * 3.5);
+            }
+            LineState = this.LineState3;
+            num = (float) ((base.Width / 4) * 3.5);
+            return num;
+        }
+
+        private void picreportPrices_Load(object sender, EventArgs e)
+        {
+        }
+
+        private void picreportPrices_Resize(object sender, EventArgs e)
+        {
+        }
+    }
+}
