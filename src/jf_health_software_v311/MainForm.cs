@@ -34,6 +34,8 @@ namespace lorrelio
 
             //串口接收
             serialport.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(serialPort1_DataReceived);
+            if (Type.GetType("Mono.Runtime") != null)  //Mono不触发DataReceived，改由后台线程在有数据时调用
+                new Thread(() => { while (!IsDisposed) { try { if (serialport.IsOpen && serialport.BytesToRead > 0) serialPort1_DataReceived(serialport, null); } catch (Exception) { } Thread.Sleep(10); } }) { IsBackground = true }.Start();
 
             //双缓冲实例化，以降低绘图闪烁，
             this.SetStyle(ControlStyles.ResizeRedraw | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
@@ -728,7 +730,6 @@ namespace lorrelio
                     new Thread(new ThreadStart(() =>
                     {
                         while (!chackupSwitch) ;
-                        TJstate = true;
                         button_test.Invoke((EventHandler)delegate
                         {
                             button_test.Text = "停止体检";
@@ -741,6 +742,7 @@ namespace lorrelio
                         {
                             mainLens = new byte[168 * TJportInf.times];
                         }
+                        TJstate = true;
                     })).Start();
                     createBINFile();
                 }
@@ -749,6 +751,7 @@ namespace lorrelio
                     TJstate = false;
                     button_test.Text = "体检";
                     tjPacketCnt = 1;
+                    TJportInf.now_times = 0;
                 }
             }
         }
@@ -816,6 +819,7 @@ namespace lorrelio
         }
         private void Form1_Load(object sender, EventArgs e)
         {
+            IntPtr labelHandle = device_type_label.Handle;  //在界面线程创建隐藏标签的句柄：Mono对无句柄控件的Invoke会在调用线程上创建它
         }
 
         private void btn_MouseHover(object sender, EventArgs e)

@@ -34,9 +34,9 @@ namespace lorrelio.ViewForms
             this.titlePanel10 = new lorrelio.MyControl.TitlePanel();
             this.label_report = new System.Windows.Forms.Label();
             this.label20 = new System.Windows.Forms.Label();
-            this.myPanel2 = new MyPanel();
+            this.myPanel2 = new NoTitlePanel();
             this.oneWave1 = new oneWave();
-            this.myPanel1 = new MyPanel();
+            this.myPanel1 = new NoTitlePanel();
             this.liuPoint21 = new LiuPoint2();
             this.titlePanel9 = new lorrelio.MyControl.TitlePanel();
             this.label_sbp = new System.Windows.Forms.Label();
@@ -605,9 +605,9 @@ namespace lorrelio.ViewForms
         private TitlePanel titlePanel9;
         private System.Windows.Forms.Label label_sbp;
         private System.Windows.Forms.Label label18;
-        private MyPanel myPanel1;
+        private NoTitlePanel myPanel1;
         public LiuPoint2 liuPoint21;
-        private MyPanel myPanel2;
+        private NoTitlePanel myPanel2;
         public oneWave oneWave1;
         private TitlePanel titlePanel10;
         private System.Windows.Forms.Label label_report;

@@ -1,7 +1,4 @@
-using lorrelio.Http;
 using lorrelio.Model.request;
-using lorrelio.Utility;
-using lorrelio.ViewEntitys;
 using System;
 using System.Collections.Generic;
 using System.Drawing.Drawing2D;

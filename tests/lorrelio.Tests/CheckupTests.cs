@@ -1,0 +1,83 @@
+using lorrelio.history;
+using lorrelio.ViewForms;
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace lorrelio.Tests
+{
+    public class CheckupTests
+    {
+        static void Prepare(string port, uint packets)
+        {
+            serialportInf.PortName = port;
+            serialportInf.baudrate = 38400;
+            TJportInf.UserName = "13800000000";
+            TJportInf.PassWord = "123456";
+            TJportInf.times = packets;
+            TJportInf.long_chackup = false;
+            TJportInf.chackup_than_one = false;
+        }
+
+        /// <summary>体检 as a user starts it: the settings dialog closed without a choice.</summary>
+        static void StartCheckup(MainForm form)
+        {
+            form.IsLogin = true;
+            Ui.Click(form, "button1_Click");
+            Ui.Dismissing(() => Ui.Click(form, "button3_Click"), "TJSettingForm");
+        }
+
+        [Fact]
+        public void CheckupUploadsTheSensorsPacketsAndShowsTheReport()
+        {
+            Prepare(Environment.GetEnvironmentVariable("LORRELIO_SENSOR_PORT"), 6);
+            int hr = int.Parse(Environment.GetEnvironmentVariable("LORRELIO_SENSOR_HR"));
+            Ui.WithMainForm(form =>
+            {
+                StartCheckup(form);
+                Assert.True(Ui.PumpUntil(() => Ui.Open<ReportNewForm>() != null, 30000));
+                ReportNewForm report = Ui.Open<ReportNewForm>();
+                Assert.InRange(int.Parse(Ui.Get<Label>(report, "label_htrate").Text), hr - 4, hr + 4);
+                Assert.True(report.liuPoint21.noteNow > 3);
+                Assert.True(report.oneWave1.noteNow > 50);
+                Assert.Equal(6 * 168, new FileInfo(TJportInf.now_bin_file_name).Length);
+                string started = HttpReport.request.result[0].start_time;
+                report.Close();
+
+                HistoryForm history = new HistoryForm();
+                Ui.Dismissing(history.Show, "MessageBoxForm");
+                ComboBox type = Ui.Get<ComboBox>(history, "comboBox_type");
+                type.SelectedIndex = type.Items.IndexOf("体检报告");
+                Assert.Contains(started + " 点击查看详情 ->", Ui.Get<ListBox>(history, "listBox_report").Items.Cast<string>());
+                history.Close();
+            });
+        }
+
+        [Fact]
+        public void ThreeChannelCheckupKeepsWholeBlocks()
+        {
+            Prepare(Environment.GetEnvironmentVariable("LORRELIO_APP_PORT"), 4);
+            HttpReport.request = null;
+            using (FileStream module = new FileStream(Environment.GetEnvironmentVariable("LORRELIO_FRAMES_PORT"), FileMode.Open, FileAccess.ReadWrite))
+            Ui.WithMainForm(form =>
+            {
+                StartCheckup(form);
+                Assert.True(CollectionTests.Expect(module, 0x8A, 0x84, 0x00, 0x00, 0x8E));
+                //90次/分：168Hz下每112个采样一拍
+                for (int packet = 0; packet < 8 && Ui.Open<ReportNewForm>() == null; packet++)
+                {
+                    byte[] frame = CollectionTests.Frame(88, 70, 0xFA, i => (sbyte)((packet * 168 + i) % 112 < 12 ? 100 : -20));
+                    module.Write(frame, 0, frame.Length);
+                    module.Flush();
+                    Ui.Pump(1000);
+                }
+                Assert.True(Ui.PumpUntil(() => Ui.Open<ReportNewForm>() != null, 10000));
+                Assert.Equal(4 * 196, new FileInfo(TJportInf.now_bin_file_name).Length);
+                Assert.Equal(90, HttpReport.request.result[0].htrate);
+                Ui.Open<ReportNewForm>().Close();
+            });
+        }
+    }
+}

@@ -1,0 +1,93 @@
+using lorrelio.history;
+using lorrelio.report;
+using lorrelio.ViewForms;
+using System.Linq;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using Xunit;
+
+namespace lorrelio.Tests
+{
+    /// <summary>Against the health-cloud stand-in, with the account and reports of stubs/reports.json.</summary>
+    public class CloudTests
+    {
+        static void LogIn()
+        {
+            TJportInf.UserName = "13800000000";
+            TJportInf.PassWord = "123456";
+        }
+
+        static LoginForm TryLogin(string phone, string password, out System.Collections.Generic.List<string> said)
+        {
+            LoginForm form = new LoginForm();
+            Ui.Get<TextBox>(form, "textBox_phone").Text = phone;
+            Ui.Get<TextBox>(form, "textBox_password").Text = password;
+            form.Show();
+            said = Ui.Dismissing(() => Ui.Click(form, "button_login_Click"), "MessageBoxForm");
+            return form;
+        }
+
+        [Fact]
+        public void LoginAcceptsTheCloudsAccountOnly()
+        {
+            TJportInf.UserName = null;
+            LoginForm empty = TryLogin("13800000000", "", out var saidEmpty);
+            Assert.Equal(new[] { "请输入手机号和密码！" }, saidEmpty);
+            LoginForm wrong = TryLogin("13800000000", "654321", out var saidWrong);
+            Assert.Equal(new[] { "手机号或密码错误" }, saidWrong);
+            Assert.False(wrong.ISLogIn);
+            Assert.Null(TJportInf.UserName);
+
+            LoginForm right = TryLogin("13800000000", "123456", out var saidRight);
+            Assert.Empty(saidRight);
+            Assert.True(right.ISLogIn);
+            Assert.Equal(DialogResult.OK, right.DialogResult);
+            Assert.Equal("13800000000", TJportInf.UserName);
+            empty.Dispose();
+            wrong.Dispose();
+        }
+
+        [Fact]
+        public void HistoryChartsADaysValuesAndOpensAReport()
+        {
+            LogIn();
+            HistoryForm form = new HistoryForm();
+            Ui.Dismissing(form.Show, "MessageBoxForm");
+            Ui.Set(form, "selectDataTime", "2026-12-01 00:00:00");
+            Chart chart = Ui.Get<Chart>(form, "charthistory");
+            ComboBox type = Ui.Get<ComboBox>(form, "comboBox_type");
+
+            Ui.Call(form, "refreshData");
+            Assert.Equal(new double[] { 63, 75, 104 }, chart.Series[0].Points.Select(p => p.YValues[0]));
+            Assert.Equal(new[] { "08:30", "12:10", "19:45" }, chart.Series[0].Points.Select(p => p.AxisLabel));
+            type.SelectedIndex = type.Items.IndexOf("血压");
+            Assert.Equal(3, chart.Series[0].Points.Count);
+            Assert.Equal(3, chart.Series[1].Points.Count);
+
+            type.SelectedIndex = type.Items.IndexOf("体检报告");
+            ListBox reports = Ui.Get<ListBox>(form, "listBox_report");
+            Assert.Equal(3, reports.Items.Count);
+            reports.SelectedIndex = 1;
+            Ui.Click(form, "listBox_report_Click");
+            HistoryDetailForm detail = Ui.Open<HistoryDetailForm>();
+            Assert.Contains("心率：75", Ui.Get<Label>(detail, "label_values").Text);
+            Assert.Contains("心率正常", Ui.Get<reportState>(detail, "reportState1").ReportString);
+            Assert.True(Ui.Get<HisPoint>(detail, "hisPoint1").noteNow > 10);
+            detail.Close();
+            form.Close();
+        }
+
+        [Fact]
+        public void HistoryOfADayWithoutDataSaysSo()
+        {
+            LogIn();
+            HistoryForm form = new HistoryForm();
+            Ui.Dismissing(form.Show, "MessageBoxForm");
+            Ui.Set(form, "selectDataTime", "2026-11-30 00:00:00");
+            var said = Ui.Dismissing(() => Ui.Call(form, "refreshData"), "MessageBoxForm");
+            Assert.Equal(new[] { "该日期没有htrate_ave数据！" }, said);
+            Assert.Empty(Ui.Get<Chart>(form, "charthistory").Series[0].Points);
+            form.Close();
+        }
+    }
+}

@@ -1,0 +1,125 @@
+using System;
+using System.IO;
+using System.IO.Ports;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Xunit;
+
+namespace lorrelio.Tests
+{
+    public class CollectionTests
+    {
+        public static string[] ReadLines(string path)
+        {
+            using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (StreamReader reader = new StreamReader(stream))
+                return reader.ReadToEnd().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+        }
+
+        /// <summary>Reads the module side of the pty until the bytes come, or gives up.</summary>
+        public static bool Expect(Stream module, params byte[] wanted)
+        {
+            byte[] seen = new byte[0];
+            while (true)
+            {
+                byte[] one = new byte[1];
+                Task<int> read = module.ReadAsync(one, 0, 1);
+                if (!read.Wait(3000) || read.Result == 0) return false;
+                seen = seen.Concat(one).ToArray();
+                if (seen.Length >= wanted.Length && seen.Skip(seen.Length - wanted.Length).SequenceEqual(wanted)) return true;
+            }
+        }
+
+        /// <summary>A module frame: 76 regular or 88 HRV, with a checkup block when header is not 0.</summary>
+        public static byte[] Frame(int baseLength, byte hr, byte header = 0, Func<int, sbyte> checkupSample = null)
+        {
+            byte[] frame = new byte[baseLength + (header == 0 ? 0 : 196)];
+            frame[0] = 0xFF;
+            for (int i = 1; i <= 64; i++) frame[i] = (byte)(sbyte)(40 * Math.Sin(i / 5.0));
+            frame[65] = hr;
+            frame[66] = 97;
+            frame[67] = 82;
+            frame[71] = 120;
+            frame[72] = 80;
+            frame[75] = 15;
+            if (baseLength == 88)
+            {
+                frame[76] = 42;
+                frame[77] = 35;
+                frame[80] = 80;
+            }
+            if (header != 0)
+            {
+                frame[baseLength] = header;
+                for (int i = 0; i < 168; i++) frame[baseLength + 20 + i] = (byte)checkupSample(i);
+            }
+            return frame;
+        }
+
+        [Fact]
+        public void CollectingFromTheSensorShowsAndSavesItsValues()
+        {
+            serialportInf.PortName = Environment.GetEnvironmentVariable("LORRELIO_SENSOR_PORT");
+            serialportInf.baudrate = 38400;
+            TJportInf.UserName = "collector";
+            string hr = Environment.GetEnvironmentVariable("LORRELIO_SENSOR_HR");
+            Ui.WithMainForm(form =>
+            {
+                Ui.Click(form, "button1_Click");
+                Assert.Equal("结束", Ui.Get<Control>(form, "button_start_collect").Text);
+                Assert.StartsWith("data/collector/", TJportInf.now_csv_file_name);
+
+                Assert.True(Ui.PumpUntil(() => ReadLines(TJportInf.now_csv_file_name).Length >= 4, 10000));
+                string[] values = ReadLines(TJportInf.now_csv_file_name)[2].Split(',');
+                Assert.Equal(hr, values[1]);
+                Assert.StartsWith("FF ", ReadLines(TJportInf.now_ss_file_name)[0]);
+                Assert.Equal("当前模组：HRV", Ui.Get<Label>(form, "device_type_label").Text);
+                Assert.True(Ui.Get<int>(Ui.Get<CurveControl>(form, "curveControl1"), "noteNow") > 0);
+                Assert.True(Ui.Get<MyPoint>(form, "myPoint1").noteNow > 0);
+
+                Ui.Click(form, "button1_Click");
+                Assert.Equal("开始采集", Ui.Get<Control>(form, "button_start_collect").Text);
+                Assert.False(Ui.Get<SerialPort>(form, "serialport").IsOpen);
+            });
+        }
+
+        [Fact]
+        public void FrameLengthsTellTheModuleKind()
+        {
+            serialportInf.PortName = Environment.GetEnvironmentVariable("LORRELIO_APP_PORT");
+            serialportInf.baudrate = 38400;
+            TJportInf.UserName = "frames";
+            var cases = new[]
+            {
+                new { length = 76, header = (byte)0, name = "常规", hrv = false, three = false },
+                new { length = 88, header = (byte)0, name = "HRV", hrv = true, three = false },
+                new { length = 76, header = (byte)0xFF, name = "常规", hrv = false, three = false },
+                new { length = 76, header = (byte)0xFA, name = "常规-->三通道", hrv = false, three = true },
+                new { length = 88, header = (byte)0xFF, name = "HRV", hrv = true, three = false },
+                new { length = 88, header = (byte)0xFA, name = "HRV-->三通道", hrv = true, three = true },
+            };
+            using (FileStream module = new FileStream(Environment.GetEnvironmentVariable("LORRELIO_FRAMES_PORT"), FileMode.Open, FileAccess.ReadWrite))
+            Ui.WithMainForm(form =>
+            {
+                Ui.Click(form, "button1_Click");
+                Assert.True(Expect(module, 0x8A, 0x84, 0x00, 0x00, 0x8E));
+                byte hr = 60;
+                foreach (var c in cases)
+                {
+                    information.version_name = "";
+                    module.Write(Frame(c.length, ++hr, c.header, i => 0), 0, c.length + (c.header == 0 ? 0 : 196));
+                    module.Flush();
+                    Assert.True(Ui.PumpUntil(() => information.version_name != "", 3000), c.name);
+                    Assert.Equal(c.name, information.version_name);
+                    Assert.Equal(c.hrv, information.hrvDevice);
+                    Assert.Equal(c.three, information.threePassageDevice);
+                    Assert.Equal(hr.ToString(), ReadLines(TJportInf.now_csv_file_name).Last().Split(',')[1]);
+                    Ui.Pump(300);
+                }
+                Ui.Click(form, "button1_Click");
+                Assert.True(Expect(module, 0x88));
+            });
+        }
+    }
+}
