@@ -16,9 +16,10 @@ socat pty,raw,echo=0,link="$run/ttyApp" pty,raw,echo=0,link="$run/ttyFrames" 2> 
 sleep 1
 python3 stubs/sensor.py "$run/ttySensor" --hr 72 --kind hrv --channels 1 &
 export LORRELIO_SENSOR_PORT="$run/ttyModule" LORRELIO_SENSOR_HR=72 LORRELIO_APP_PORT="$run/ttyApp" LORRELIO_FRAMES_PORT="$run/ttyFrames"
+packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 set +e
 MONO_PATH="$top/stubs/bin" LD_LIBRARY_PATH="$top/stubs/bin" LD_PRELOAD="$top/stubs/bin/ptyshim.so" timeout 1200 xvfb-run -a -s "-screen 0 1600x1000x24" \
-  mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe \
+  mono "$packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" \
   "$tests/lorrelio.Tests.dll" -noshadow -xml "$run/result.xml" "$@" | tee "$run/out.txt"
 rc=${PIPESTATUS[0]}
 set -e
