@@ -79,5 +79,18 @@ namespace lorrelio.Tests
                 Ui.Open<ReportNewForm>().Close();
             });
         }
+
+        [Fact]
+        public void CheckupIsRefusedUntilCollectingAndLoggedIn()
+        {
+            Prepare(Environment.GetEnvironmentVariable("LORRELIO_SENSOR_PORT"), 6);
+            Ui.WithMainForm(form =>
+            {
+                Assert.Equal(new[] { "请打开串口" }, Ui.Dismissing(() => Ui.Click(form, "button3_Click"), "MessageBoxForm"));
+                Ui.Click(form, "button1_Click");
+                Assert.Equal(new[] { "请登录！" }, Ui.Dismissing(() => Ui.Click(form, "button3_Click"), "MessageBoxForm"));
+                Assert.Equal("体检", Ui.Get<Control>(form, "button_test").Text);
+            });
+        }
     }
 }

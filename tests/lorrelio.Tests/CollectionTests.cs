@@ -121,5 +121,26 @@ namespace lorrelio.Tests
                 Assert.True(Expect(module, 0x88));
             });
         }
+
+        [Fact]
+        public void AnEmptyOrMissingPortIsRefused()
+        {
+            serialportInf.PortName = "";
+            serialportInf.baudrate = 0;
+            SerialPortSettingForm settings = new SerialPortSettingForm();
+            settings.Show();
+            Assert.Equal(new[] { "请选择串口！" }, Ui.Dismissing(() => Ui.Click(settings, "button_ok_Click"), "MessageBoxForm"));
+            Assert.Equal("", serialportInf.PortName);
+            settings.Close();
+
+            serialportInf.PortName = "/dev/no-such-port";
+            serialportInf.baudrate = 38400;
+            Ui.WithMainForm(form =>
+            {
+                var said = Ui.Dismissing(() => Ui.Click(form, "button1_Click"), "SerialPortSettingForm", "MessageBoxForm");
+                Assert.StartsWith("串口打开失败！", said.Last());
+                Assert.Equal("开始采集", Ui.Get<Control>(form, "button_start_collect").Text);
+            });
+        }
     }
 }

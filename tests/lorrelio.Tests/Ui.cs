@@ -69,6 +69,7 @@ namespace lorrelio.Tests
             {
                 if (Get<Control>(form, "button_start_collect").Text == "结束") Click(form, "button1_Click");
                 Get<global::MyControl.MillisecondTimer>(form, "_sysTimer").Stop();
+                Get<System.Timers.Timer>(form, "newTimer").Enabled = false;
                 form.Dispose();
             }
         }
