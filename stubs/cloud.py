@@ -46,7 +46,7 @@ def samples(data, channels):
 def find_peaks(x):
     if len(x) < 3:
         return []
-    smooth = [sum(x[max(0, i - 2):i + 3]) / len(x[max(0, i - 2):i + 3]) for i in range(len(x))]
+    smooth = [sum(w) / len(w) for w in (x[max(0, i - 2):i + 3] for i in range(len(x)))]
     top = min(smooth) + 0.6 * (max(smooth) - min(smooth))
     peaks = []
     for i in range(1, len(smooth) - 1):
@@ -76,7 +76,8 @@ def make_report(checkup):
     htrate = round(60000 / statistics.mean(rra)) if rra else 0
     diffs = [b - a for a, b in zip(rra, rra[1:])]
     hrv = round((sum(d * d for d in diffs) / len(diffs)) ** 0.5) if diffs else 0
-    arrhythmia = sum(1 for r in rra if abs(r - statistics.median(rra)) > 0.2 * statistics.median(rra)) if rra else 0
+    median = statistics.median(rra) if rra else 0
+    arrhythmia = sum(1 for r in rra if abs(r - median) > 0.2 * median)
     ht = level(htrate, 60, 100, ["心率过缓", "心率正常", "心率过速"])
     hv = level(hrv, 20, 30, ["心率变异性过低", "心率变异性偏低", "心率变异性正常"])
     report = {
