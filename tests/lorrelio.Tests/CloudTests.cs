@@ -1,6 +1,8 @@
 using lorrelio.history;
 using lorrelio.report;
 using lorrelio.ViewForms;
+using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -75,6 +77,27 @@ namespace lorrelio.Tests
             Assert.True(Ui.Get<HisPoint>(detail, "hisPoint1").noteNow > 10);
             detail.Close();
             form.Close();
+        }
+
+        [Fact]
+        public void ConfigWritesKeepTheFilesOtherSettings()
+        {
+            string kept = File.ReadAllText("config.json");
+            Type config = typeof(MainForm).Assembly.GetType("lorrelio.config.JsonConfigHelper");
+            try
+            {
+                File.WriteAllText("config.json", "{\"server\":\"http://127.0.0.1:8601\",\"port\":\"COM3\",\"baud\":\"38400\"}");
+                config.GetMethod("WriteConfig").Invoke(null, new object[] { "baud", "115200" });
+                Assert.Equal(new[] { "http://127.0.0.1:8601", "COM3", "115200" }, new[] { "server", "port", "baud" }.Select(k => (string)config.GetMethod("ReadConfig").Invoke(null, new object[] { k })));
+
+                File.WriteAllText("config.json", "{\"server\":\"http://127.0.0.1:8601\",\"port\":\"COM4\"}");
+                config.GetMethod("DeleteConfig").Invoke(null, new object[] { "port" });
+                Assert.Equal("{\"server\":\"http://127.0.0.1:8601\"}", File.ReadAllText("config.json"));
+            }
+            finally
+            {
+                File.WriteAllText("config.json", kept);
+            }
         }
 
         [Fact]

@@ -47,6 +47,7 @@ namespace lorrelio.config
         /// <param name="value"></param>
         public static void WriteConfig(string key, string value)
         {
+            ReadConfig(key);  //先载入文件中已有的配置项，以免写入时丢失
             if (configDic == null)
             {
                 configDic = new Dictionary<string, string>();
@@ -63,6 +64,7 @@ namespace lorrelio.config
         /// <param name="key"></param>
         public static void DeleteConfig(string key)
         {
+            ReadConfig(key);  //先载入文件中已有的配置项
             if (configDic != null && configDic.ContainsKey(key))
             {
                 configDic.Remove(key);
