@@ -597,13 +597,13 @@ namespace lorrelio
             }
             else
             {
-                for (int i = 0; i < noteNow; i++)
+                for (int i = 0; i < noteNow - 1; i++)
                 {
                     noteMessages[i] = noteMessages[i + 1];
                 }
                 //增加新节点
-                noteMessages[noteNow].X = ValueX * 2 + coorX;
-                noteMessages[noteNow].Y = 250 - ValueY;
+                noteMessages[noteNow - 1].X = ValueX * 2 + coorX;
+                noteMessages[noteNow - 1].Y = 250 - ValueY;
             }
         }
         #endregion

@@ -1,6 +1,8 @@
 using lorrelio.history;
+using lorrelio.report;
 using lorrelio.ViewForms;
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -78,6 +80,29 @@ namespace lorrelio.Tests
                 Assert.Equal(90, HttpReport.request.result[0].htrate);
                 Ui.Open<ReportNewForm>().Close();
             });
+        }
+
+        [Fact]
+        public void ReportChartsShowTheirLastValues()
+        {
+            using (Form host = new Form { ClientSize = new Size(520, 680) })
+            {
+                oneWave wave = new oneWave();
+                reportPrices prices = new reportPrices { Location = new Point(0, 340), Size = new Size(500, 330) };
+                host.Controls.AddRange(new Control[] { wave, prices });
+                host.Show();
+
+                //特征波形：缓冲区满后最新的值在所画的最后一点
+                for (int i = 0; i <= 1000; i++) wave.ShowAddValue(i % 100, i % 100);
+                Assert.Equal(250 - 1000 % 100, wave.NoteMessages[wave.noteNow - 1].Y);
+
+                //第6项为“不好”档：第二次显示仍只画到“不好”一栏
+                prices.Item6LineState = 1;
+                prices.ShowreportPrices();
+                prices.ShowreportPrices();
+                Bitmap image = (Bitmap)Ui.Get<PictureBox>(prices, "picreportPrices").Image;
+                Assert.Equal(Color.White.ToArgb(), image.GetPixel(300, 195).ToArgb());
+            }
         }
 
         [Fact]

@@ -246,16 +246,16 @@ namespace lorrelio.report
             graphics.DrawLine(new Pen(this.itemLineColor3, width), (float) (base.Width / 4), (float) ((num * 4f) - (width / 1.5f)), this.Item3LineState, (float) ((num * 4f) - (width / 1.5f)));
             graphics.DrawLine(new Pen(this.itemLineColor4, width), (float) (base.Width / 4), (float) ((num * 5f) - (width / 1.5f)), this.Item4LineState, (float) ((num * 5f) - (width / 1.5f)));
             graphics.DrawLine(new Pen(this.itemLineColor5, width), (float) (base.Width / 4), (float) ((num * 6f) - (width / 1.5f)), this.Item5LineState, (float) ((num * 6f) - (width / 1.5f)));
-            this.Item6LineState = this.LineStateChange(this.Item6LineState);
-            graphics.DrawLine(new Pen(this.itemLineColor6, width), (float) (base.Width / 4), (float) ((num * 7f) - (width / 1.5f)), this.Item6LineState, (float) ((num * 7f) - (width / 1.5f)));
-            this.Item7LineState = this.LineStateChange(this.Item7LineState);
-            graphics.DrawLine(new Pen(this.itemLineColor7, width), (float) (base.Width / 4), (float) ((num * 8f) - (width / 1.5f)), this.Item7LineState, (float) ((num * 8f) - (width / 1.5f)));
-            this.Item8LineState = this.LineStateChange(this.Item8LineState);
-            graphics.DrawLine(new Pen(this.itemLineColor8, width), (float) (base.Width / 4), (float) ((num * 9f) - (width / 1.5f)), this.Item8LineState, (float) ((num * 9f) - (width / 1.5f)));
-            this.Item9LineState = this.LineStateChange(this.Item9LineState);
-            graphics.DrawLine(new Pen(this.itemLineColor9, width), (float) (base.Width / 4), (float) ((num * 10f) - (width / 1.5f)), this.Item9LineState, (float) ((num * 10f) - (width / 1.5f)));
-            this.Item10LineState = this.LineStateChange(this.Item10LineState);
-            graphics.DrawLine(new Pen(this.itemLineColor10, width), (float) (base.Width / 4), (float) ((num * 11f) - (width / 1.5f)), this.Item10LineState, (float) ((num * 11f) - (width / 1.5f)));
+            float item6X = this.LineStateChange(this.Item6LineState);  //1/2/3档换算为横坐标，不写回属性
+            graphics.DrawLine(new Pen(this.itemLineColor6, width), (float) (base.Width / 4), (float) ((num * 7f) - (width / 1.5f)), item6X, (float) ((num * 7f) - (width / 1.5f)));
+            float item7X = this.LineStateChange(this.Item7LineState);
+            graphics.DrawLine(new Pen(this.itemLineColor7, width), (float) (base.Width / 4), (float) ((num * 8f) - (width / 1.5f)), item7X, (float) ((num * 8f) - (width / 1.5f)));
+            float item8X = this.LineStateChange(this.Item8LineState);
+            graphics.DrawLine(new Pen(this.itemLineColor8, width), (float) (base.Width / 4), (float) ((num * 9f) - (width / 1.5f)), item8X, (float) ((num * 9f) - (width / 1.5f)));
+            float item9X = this.LineStateChange(this.Item9LineState);
+            graphics.DrawLine(new Pen(this.itemLineColor9, width), (float) (base.Width / 4), (float) ((num * 10f) - (width / 1.5f)), item9X, (float) ((num * 10f) - (width / 1.5f)));
+            float item10X = this.LineStateChange(this.Item10LineState);
+            graphics.DrawLine(new Pen(this.itemLineColor10, width), (float) (base.Width / 4), (float) ((num * 11f) - (width / 1.5f)), item10X, (float) ((num * 11f) - (width / 1.5f)));
             this.picreportPrices.Image = backGround;
         }
 
