@@ -383,10 +383,16 @@ namespace lorrelio
             //绘制标题文字
             if (IsShowTitle)
             {
+                gfntBrush.Dispose();
                 gfntBrush = new SolidBrush(titleColor);
                 grMain.DrawString(title, titleFont, gfntBrush,
                 this.picCurveShow.Width / 2 - title.Length * gridFontSize - 20f, 20f);
             }
+            penForeColor.Dispose();
+            penYUpperAndLower.Dispose();
+            gfntBrush.Dispose();
+            f.Dispose();
+            grMain.Dispose();
             //返回加工后的背景
             return bmp;
         }
@@ -449,11 +455,14 @@ namespace lorrelio
                 //记录断开的点曲线                           
                 PointName = new Point[noteMax];
                 Array.Copy(points, 0, PointName, 0, noteMax);
-                grMain.DrawCurve(new Pen(curveColor, curvePenWidth), PointName);
+                if (noteMax > 1)
+                    using (Pen curvePen = new Pen(curveColor, curvePenWidth)) grMain.DrawCurve(curvePen, PointName);
             }
             try
             {
+                Image oldImage = this.picCurveShow.Image;
                 this.picCurveShow.Image = bmp;
+                oldImage?.Dispose();
             }
             catch (Exception e)
             {
@@ -463,8 +472,8 @@ namespace lorrelio
         }
         public void ShowAddValue(int Value)
         {
-            ShowCurve();
             AddNewValue(Value);
+            ShowCurve();
         }
         /// <summary>
         /// 添加新值
@@ -475,15 +484,15 @@ namespace lorrelio
             if (noteNow >= maxNote - 1)
             {
                 //=======移动动画=======
-                for (int i = 0; i < noteNow; ++i)
+                for (int i = 0; i < noteNow - 1; ++i)
                 {
                     //数据跟移
                     noteMessages[i] = noteMessages[i + 1];
                     noteMessages[i].X -= curveRemove;
                 }
-                noteMessages[noteNow].Value = newValue;
-                noteMessages[noteNow].X = picCurveShow.Width;
-                noteMessages[noteNow].Y = (int)(picCurveShow.Height - newValue / (yMaxValue - yMinValue) * picCurveShow.Height) / 5 + 90;
+                noteMessages[noteNow - 1].Value = newValue;
+                noteMessages[noteNow - 1].X = picCurveShow.Width;
+                noteMessages[noteNow - 1].Y = (int)(picCurveShow.Height - newValue / (yMaxValue - yMinValue) * picCurveShow.Height) / 5 + 90;
             }
             else
             {
@@ -505,7 +514,7 @@ namespace lorrelio
             for (int i = 0; i <= noteNow; ++i)
             {
                 noteMessages[i].X = noteMessages[i].X + (picCurveShow.Width - lastTimeSystemWindowWidth);
-                noteMessages[i].Y = (int)(picCurveShow.Height - noteMessages[i].Value / (yMaxValue - yMinValue) * picCurveShow.Height) - picCurveShow.Height / 2;
+                noteMessages[i].Y = (int)(picCurveShow.Height - noteMessages[i].Value / (yMaxValue - yMinValue) * picCurveShow.Height) / 5 + 90;
             }
             lastTimeSystemWindowHeight = picCurveShow.Height;
             lastTimeSystemWindowWidth = picCurveShow.Width;

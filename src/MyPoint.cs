@@ -650,8 +650,8 @@ namespace lorrelio
         public void ShowAddValue(float ValueX, float ValueY)
         {
             if (ValueX <0 || ValueY<0 ) return;
-            ShowPoint();
             AddNewValue(ValueX, ValueY);
+            ShowPoint();
         }
 
         #region 往线队列增加新节点
@@ -669,13 +669,13 @@ namespace lorrelio
             }
             else
             {
-                for (int i = 0; i < noteNow; i++)
+                for (int i = 0; i < noteNow - 1; i++)
                 {
                     noteMessages[i] = noteMessages[i + 1];
                 }
                 //增加新节点
-                noteMessages[noteNow].X = (this.picPoint.Width - coorX) / 200 * ValueX + coorX;
-                noteMessages[noteNow].Y = this.picPoint.Height - coorX - (this.picPoint.Height - coorX) / 200 * ValueY;
+                noteMessages[noteNow - 1].X = (this.picPoint.Width - coorX) / 200 * ValueX + coorX;
+                noteMessages[noteNow - 1].Y = this.picPoint.Height - coorX - (this.picPoint.Height - coorX) / 200 * ValueY;
             }
         }
 

@@ -434,6 +434,7 @@ namespace lorrelio
             g.DrawString(itemString4, itemFont1, new SolidBrush(itemBrushColor), new PointF(stepWidth * 7 - itemString4.Length * itemFont1.Size / 2 - locWidth + 0, locHeight));
             g.DrawString(itemString5, itemFont1, new SolidBrush(itemBrushColor), new PointF(stepWidth * 9 - itemString5.Length * itemFont1.Size / 2 - locWidth + 3, locHeight));
 
+            g.Dispose();
             return RRNewImag;
         }
 
@@ -510,7 +511,10 @@ namespace lorrelio
             else
                 locWidth = locWidthFor1Digits;
             g.DrawString(((float)item5).ToString(), font, new SolidBrush(itemvalueColor5), new PointF(stepWidth * 9 + locWidth, locHeightOfCenter - item5 * hValue - locHeightOffset));
+            g.Dispose();
+            Image oldImage = picRRNew.Image;
             picRRNew.Image = RRNewImag;
+            if (oldImage != null && picRRNew.IsHandleCreated) picRRNew.BeginInvoke(new Action(oldImage.Dispose));  //由定时器线程调用：旧图在界面线程画完后再释放
         }
 
         public void changeColor( float item3)

@@ -386,6 +386,7 @@ namespace lorrelio
 			g.DrawString(itemString5,itemFont1,new SolidBrush(itemBrushColor),new PointF(x*9-itemString5.Length*itemFont1.Size/2-off_x,y));	
             
             
+            g.Dispose();
             return NewB;
 						
 		}
@@ -497,7 +498,10 @@ namespace lorrelio
             }
             g.DrawString(item5.ToString(), tmpFont, new SolidBrush(itemvalueColor5), new PointF(x * 9 + b, c - (item5 * aa) - d));
 
+            g.Dispose();
+            Image oldImage = picOtherNew.Image;
 			picOtherNew.Image = NewB;
+            if (oldImage != null && picOtherNew.IsHandleCreated) picOtherNew.BeginInvoke(new Action(oldImage.Dispose));  //由定时器线程调用：旧图在界面线程画完后再释放
 			
 		}
         //根据正常预警值设置基本参数颜色等 这个是核心不可修改

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
@@ -141,6 +142,51 @@ namespace lorrelio.Tests
                 Assert.StartsWith("串口打开失败！", said.Last());
                 Assert.Equal("开始采集", Ui.Get<Control>(form, "button_start_collect").Text);
             });
+        }
+
+        static int CurveY(CurveControl curve, int slot)
+        {
+            object value = Ui.Get<Array>(curve, "noteMessages").GetValue(slot);
+            return (int)value.GetType().GetField("Y").GetValue(value);
+        }
+
+        [Fact]
+        public void LiveChartsDrawTheNewestValuesAndReleaseOldImages()
+        {
+            using (Form host = new Form { ClientSize = new Size(820, 620) })
+            {
+                CurveControl curve = new CurveControl();
+                MyPoint scatter = new MyPoint { Location = new Point(510, 0), Size = new Size(300, 300) };
+                DrawRRNew hrv = new DrawRRNew { Location = new Point(0, 310), Size = new Size(411, 240) };
+                host.Controls.AddRange(new Control[] { curve, scatter, hrv });
+                host.Show();
+                PictureBox curvePicture = Ui.Get<PictureBox>(curve, "picCurveShow");
+
+                //脉搏波：新值的纵坐标在宽度改变后不变，旧图被释放
+                curve.ShowAddValue(50);
+                curve.ShowAddValue(50);
+                int y = CurveY(curve, 0);
+                Image old = curvePicture.Image;
+                curve.Width = 480;
+                Assert.Equal(y, CurveY(curve, 0));
+                curve.ShowAddValue(50);
+                Assert.Throws<ArgumentException>(() => old.Width);
+                //坐标零点右侧不足两点时不画曲线
+                curve.CarveCoordinate = 600;
+                curve.ShowAddValue(50);
+
+                //散点图：第二个点加入后即显示
+                scatter.ShowAddValue(100, 60);
+                scatter.ShowAddValue(100, 60);
+                Assert.Equal(Color.Red.ToArgb(), ((Bitmap)Ui.Get<PictureBox>(scatter, "picPoint").Image).GetPixel(176, 176).ToArgb());
+
+                //HRV：定时器刷新后旧图被释放
+                hrv.ShowRRNewImage(16, 18, 20, 1, 3);
+                old = Ui.Get<PictureBox>(hrv, "picRRNew").Image;
+                hrv.ShowRRNewImage(16, 18, 21, 1, 3);
+                Ui.Pump(200);
+                Assert.Throws<ArgumentException>(() => old.Width);
+            }
         }
     }
 }
