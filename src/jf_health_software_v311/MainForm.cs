@@ -555,7 +555,7 @@ namespace lorrelio
                             newTimer.Enabled = true;
                             createCSVTitle();
                         }
-                        catch (IOException ep)
+                        catch (Exception ep)
                         {
                             MessageBox.Show("串口打开失败！" + ep.Message);
                             button_start_collect.Text = "开始采集";
@@ -582,7 +582,7 @@ namespace lorrelio
                             newTimer.Enabled = true;
                             createCSVTitle();
                         }
-                        catch (IOException ep)
+                        catch (Exception ep)
                         {
                             SerialPortSettingForm form = new SerialPortSettingForm();
                             form.ShowDialog();
@@ -602,7 +602,7 @@ namespace lorrelio
                                     newTimer.Enabled = true;
                                     createCSVTitle();
                                 }
-                                catch (IOException)
+                                catch (Exception)
                                 {
                                     MessageBox.Show("串口打开失败！" + ep);
                                     button_start_collect.Text = "开始采集";
