@@ -78,7 +78,7 @@ namespace lorrelio.report
             this.picreportPrices.Dock = DockStyle.Fill;
             this.picreportPrices.Location = new Point(0, 0);
             this.picreportPrices.Name = "picBloodstate";
-            this.picreportPrices.Size = new Size(0x1f4, 330);
+            this.picreportPrices.Size = new Size(500, 330);
             this.picreportPrices.TabIndex = 0;
             this.picreportPrices.TabStop = false;
             this.picreportPrices.Resize += new EventHandler(this.picreportPrices_Resize);
@@ -179,53 +179,53 @@ namespace lorrelio.report
             graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
             graphics.CompositingQuality = CompositingQuality.HighQuality;
             graphics.TextRenderingHint = TextRenderingHint.AntiAliasGridFit;
-            int num = 10;
+            int radius = 10;
             Rectangle rect = new Rectangle(1, 1, this.picreportPrices.Width - 3, this.picreportPrices.Height - 3);
             GraphicsPath path = new GraphicsPath();
             path.StartFigure();
-            path.AddArc(new Rectangle(rect.Location, new Size(2 * num, 2 * num)), 180f, 90f);
-            path.AddLine(new Point(rect.X + num, rect.Y), new Point(rect.Right - num, rect.Y));
-            path.AddArc(new Rectangle(new Point(rect.Right - (2 * num), rect.Y), new Size(2 * num, 2 * num)), 270f, 90f);
-            path.AddLine(new Point(rect.Right, rect.Y + num), new Point(rect.Right, rect.Bottom - num));
-            path.AddArc(new Rectangle(new Point(rect.Right - (2 * num), rect.Bottom - (2 * num)), new Size(2 * num, 2 * num)), 0f, 90f);
-            path.AddLine(new Point(rect.Right - num, rect.Bottom), new Point(rect.X + num, rect.Bottom));
-            path.AddArc(new Rectangle(new Point(rect.X, rect.Bottom - (2 * num)), new Size(2 * num, 2 * num)), 90f, 90f);
-            path.AddLine(new Point(rect.X, rect.Bottom - num), new Point(rect.X, rect.Y + num));
+            path.AddArc(new Rectangle(rect.Location, new Size(2 * radius, 2 * radius)), 180f, 90f);
+            path.AddLine(new Point(rect.X + radius, rect.Y), new Point(rect.Right - radius, rect.Y));
+            path.AddArc(new Rectangle(new Point(rect.Right - (2 * radius), rect.Y), new Size(2 * radius, 2 * radius)), 270f, 90f);
+            path.AddLine(new Point(rect.Right, rect.Y + radius), new Point(rect.Right, rect.Bottom - radius));
+            path.AddArc(new Rectangle(new Point(rect.Right - (2 * radius), rect.Bottom - (2 * radius)), new Size(2 * radius, 2 * radius)), 0f, 90f);
+            path.AddLine(new Point(rect.Right - radius, rect.Bottom), new Point(rect.X + radius, rect.Bottom));
+            path.AddArc(new Rectangle(new Point(rect.X, rect.Bottom - (2 * radius)), new Size(2 * radius, 2 * radius)), 90f, 90f);
+            path.AddLine(new Point(rect.X, rect.Bottom - radius), new Point(rect.X, rect.Y + radius));
             path.CloseFigure();
             graphics.DrawPath(new Pen(this.lineColor, 5f), path);
             graphics.FillPath(Brushes.White, path);
             Pen pen = new Pen(this.lineColor, 1f);
-            graphics.DrawLine(pen, (int) (base.Width / 4), 0, (int) (base.Width / 4), base.Height);
-            graphics.DrawLine(pen, (int) ((base.Width / 4) * 2), 0, (int) ((base.Width / 4) * 2), base.Height);
-            graphics.DrawLine(pen, (int) ((base.Width / 4) * 3), 0, (int) ((base.Width / 4) * 3), base.Height);
+            graphics.DrawLine(pen, base.Width / 4, 0, base.Width / 4, base.Height);
+            graphics.DrawLine(pen, (base.Width / 4) * 2, 0, (base.Width / 4) * 2, base.Height);
+            graphics.DrawLine(pen, (base.Width / 4) * 3, 0, (base.Width / 4) * 3, base.Height);
             float y = (base.Height / 11) / 2;
             y -= this.titleFont.Size / 2f;
             graphics.DrawString(this.titleString1, this.titleFont, this.titleColor, (float) (((base.Width / 4) / 2) - (this.titleString1.Length * (this.titleFont.Size / 1.5))), y);
             graphics.DrawString(this.titleString2, this.titleFont, this.titleColor, (float) (((base.Width / 4) * 1.5) - (this.titleString1.Length * (this.titleFont.Size / 1.5))), y);
             graphics.DrawString(this.titleString3, this.titleFont, this.titleColor, (float) (((base.Width / 4) * 2.5) - (this.titleString1.Length * (this.titleFont.Size / 1.5))), y);
             graphics.DrawString(this.titleString4, this.titleFont, this.titleColor, (float) (((base.Width / 4) * 3.5) - (this.titleString1.Length * (this.titleFont.Size / 1.5))), y);
-            float num2 = base.Height / 11;
-            graphics.DrawLine(pen, (float) 0f, (float) (num2 * 1f), (float) base.Width, (float) (num2 * 1f));
-            graphics.DrawLine(pen, (float) 0f, (float) (num2 * 2f), (float) base.Width, (float) (num2 * 2f));
-            graphics.DrawLine(pen, (float) 0f, (float) (num2 * 3f), (float) base.Width, (float) (num2 * 3f));
-            graphics.DrawLine(pen, (float) 0f, (float) (num2 * 4f), (float) base.Width, (float) (num2 * 4f));
-            graphics.DrawLine(pen, (float) 0f, (float) (num2 * 5f), (float) base.Width, (float) (num2 * 5f));
-            graphics.DrawLine(pen, (float) 0f, (float) (num2 * 6f), (float) base.Width, (float) (num2 * 6f));
-            graphics.DrawLine(pen, (float) 0f, (float) (num2 * 7f), (float) base.Width, (float) (num2 * 7f));
-            graphics.DrawLine(pen, (float) 0f, (float) (num2 * 8f), (float) base.Width, (float) (num2 * 8f));
-            graphics.DrawLine(pen, (float) 0f, (float) (num2 * 9f), (float) base.Width, (float) (num2 * 9f));
-            graphics.DrawLine(pen, (float) 0f, (float) (num2 * 10f), (float) base.Width, (float) (num2 * 10f));
+            float rowHeight = base.Height / 11;
+            graphics.DrawLine(pen, 0f, rowHeight * 1f, base.Width, rowHeight * 1f);
+            graphics.DrawLine(pen, 0f, rowHeight * 2f, base.Width, rowHeight * 2f);
+            graphics.DrawLine(pen, 0f, rowHeight * 3f, base.Width, rowHeight * 3f);
+            graphics.DrawLine(pen, 0f, rowHeight * 4f, base.Width, rowHeight * 4f);
+            graphics.DrawLine(pen, 0f, rowHeight * 5f, base.Width, rowHeight * 5f);
+            graphics.DrawLine(pen, 0f, rowHeight * 6f, base.Width, rowHeight * 6f);
+            graphics.DrawLine(pen, 0f, rowHeight * 7f, base.Width, rowHeight * 7f);
+            graphics.DrawLine(pen, 0f, rowHeight * 8f, base.Width, rowHeight * 8f);
+            graphics.DrawLine(pen, 0f, rowHeight * 9f, base.Width, rowHeight * 9f);
+            graphics.DrawLine(pen, 0f, rowHeight * 10f, base.Width, rowHeight * 10f);
             float x = (float) (((base.Width / 4) / 2) - (this.titleString1.Length * (this.titleFont.Size / 1.5)));
-            graphics.DrawString(this.itemString1, this.itemFont, this.itemColor, x, (num2 * 1.5f) - (this.titleFont.Size / 2f));
-            graphics.DrawString(this.itemString2, this.itemFont, this.itemColor, x, (num2 * 2.5f) - (this.titleFont.Size / 2f));
-            graphics.DrawString(this.itemString3, this.itemFont, this.itemColor, x, (num2 * 3.5f) - (this.titleFont.Size / 2f));
-            graphics.DrawString(this.itemString4, this.itemFont, this.itemColor, x, (num2 * 4.5f) - (this.titleFont.Size / 2f));
-            graphics.DrawString(this.itemString5, this.itemFont, this.itemColor, x, (num2 * 5.5f) - (this.titleFont.Size / 2f));
-            graphics.DrawString(this.itemString6, this.itemFontABC, this.itemColor, x, (num2 * 6.5f) - (this.titleFont.Size / 2f));
-            graphics.DrawString(this.itemString7, this.itemFontABC, this.itemColor, x, (num2 * 7.5f) - (this.titleFont.Size / 2f));
-            graphics.DrawString(this.itemString8, this.itemFontABC, this.itemColor, x, (num2 * 8.5f) - (this.titleFont.Size / 2f));
-            graphics.DrawString(this.itemString9, this.itemFontABC, this.itemColor, x, (num2 * 9.5f) - (this.titleFont.Size / 2f));
-            graphics.DrawString(this.itemString10, this.itemFontABC, this.itemColor, x, (num2 * 10.5f) - (this.titleFont.Size / 2f));
+            graphics.DrawString(this.itemString1, this.itemFont, this.itemColor, x, (rowHeight * 1.5f) - (this.titleFont.Size / 2f));
+            graphics.DrawString(this.itemString2, this.itemFont, this.itemColor, x, (rowHeight * 2.5f) - (this.titleFont.Size / 2f));
+            graphics.DrawString(this.itemString3, this.itemFont, this.itemColor, x, (rowHeight * 3.5f) - (this.titleFont.Size / 2f));
+            graphics.DrawString(this.itemString4, this.itemFont, this.itemColor, x, (rowHeight * 4.5f) - (this.titleFont.Size / 2f));
+            graphics.DrawString(this.itemString5, this.itemFont, this.itemColor, x, (rowHeight * 5.5f) - (this.titleFont.Size / 2f));
+            graphics.DrawString(this.itemString6, this.itemFontABC, this.itemColor, x, (rowHeight * 6.5f) - (this.titleFont.Size / 2f));
+            graphics.DrawString(this.itemString7, this.itemFontABC, this.itemColor, x, (rowHeight * 7.5f) - (this.titleFont.Size / 2f));
+            graphics.DrawString(this.itemString8, this.itemFontABC, this.itemColor, x, (rowHeight * 8.5f) - (this.titleFont.Size / 2f));
+            graphics.DrawString(this.itemString9, this.itemFontABC, this.itemColor, x, (rowHeight * 9.5f) - (this.titleFont.Size / 2f));
+            graphics.DrawString(this.itemString10, this.itemFontABC, this.itemColor, x, (rowHeight * 10.5f) - (this.titleFont.Size / 2f));
 
             return image;
         }
@@ -239,23 +239,23 @@ namespace lorrelio.report
             graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
             graphics.CompositingQuality = CompositingQuality.HighQuality;
             graphics.TextRenderingHint = TextRenderingHint.AntiAliasGridFit;
-            float num = base.Height / 11;
+            float rowHeight = base.Height / 11;
             float width = (base.Height / 14);
-            graphics.DrawLine(new Pen(this.itemLineColor1, width), (float) (base.Width / 4), (float) ((num * 2f) - (width / 1.5f)), this.Item1LineState, (float) ((num * 2f) - (width / 1.5f)));
-            graphics.DrawLine(new Pen(this.itemLineColor2, width), (float) (base.Width / 4), (float) ((num * 3f) - (width / 1.5f)), this.Item2LineState, (float) ((num * 3f) - (width / 1.5f)));
-            graphics.DrawLine(new Pen(this.itemLineColor3, width), (float) (base.Width / 4), (float) ((num * 4f) - (width / 1.5f)), this.Item3LineState, (float) ((num * 4f) - (width / 1.5f)));
-            graphics.DrawLine(new Pen(this.itemLineColor4, width), (float) (base.Width / 4), (float) ((num * 5f) - (width / 1.5f)), this.Item4LineState, (float) ((num * 5f) - (width / 1.5f)));
-            graphics.DrawLine(new Pen(this.itemLineColor5, width), (float) (base.Width / 4), (float) ((num * 6f) - (width / 1.5f)), this.Item5LineState, (float) ((num * 6f) - (width / 1.5f)));
+            graphics.DrawLine(new Pen(this.itemLineColor1, width), base.Width / 4, (rowHeight * 2f) - (width / 1.5f), this.Item1LineState, (rowHeight * 2f) - (width / 1.5f));
+            graphics.DrawLine(new Pen(this.itemLineColor2, width), base.Width / 4, (rowHeight * 3f) - (width / 1.5f), this.Item2LineState, (rowHeight * 3f) - (width / 1.5f));
+            graphics.DrawLine(new Pen(this.itemLineColor3, width), base.Width / 4, (rowHeight * 4f) - (width / 1.5f), this.Item3LineState, (rowHeight * 4f) - (width / 1.5f));
+            graphics.DrawLine(new Pen(this.itemLineColor4, width), base.Width / 4, (rowHeight * 5f) - (width / 1.5f), this.Item4LineState, (rowHeight * 5f) - (width / 1.5f));
+            graphics.DrawLine(new Pen(this.itemLineColor5, width), base.Width / 4, (rowHeight * 6f) - (width / 1.5f), this.Item5LineState, (rowHeight * 6f) - (width / 1.5f));
             float item6X = this.LineStateChange(this.Item6LineState);  //1/2/3档换算为横坐标，不写回属性
-            graphics.DrawLine(new Pen(this.itemLineColor6, width), (float) (base.Width / 4), (float) ((num * 7f) - (width / 1.5f)), item6X, (float) ((num * 7f) - (width / 1.5f)));
+            graphics.DrawLine(new Pen(this.itemLineColor6, width), base.Width / 4, (rowHeight * 7f) - (width / 1.5f), item6X, (rowHeight * 7f) - (width / 1.5f));
             float item7X = this.LineStateChange(this.Item7LineState);
-            graphics.DrawLine(new Pen(this.itemLineColor7, width), (float) (base.Width / 4), (float) ((num * 8f) - (width / 1.5f)), item7X, (float) ((num * 8f) - (width / 1.5f)));
+            graphics.DrawLine(new Pen(this.itemLineColor7, width), base.Width / 4, (rowHeight * 8f) - (width / 1.5f), item7X, (rowHeight * 8f) - (width / 1.5f));
             float item8X = this.LineStateChange(this.Item8LineState);
-            graphics.DrawLine(new Pen(this.itemLineColor8, width), (float) (base.Width / 4), (float) ((num * 9f) - (width / 1.5f)), item8X, (float) ((num * 9f) - (width / 1.5f)));
+            graphics.DrawLine(new Pen(this.itemLineColor8, width), base.Width / 4, (rowHeight * 9f) - (width / 1.5f), item8X, (rowHeight * 9f) - (width / 1.5f));
             float item9X = this.LineStateChange(this.Item9LineState);
-            graphics.DrawLine(new Pen(this.itemLineColor9, width), (float) (base.Width / 4), (float) ((num * 10f) - (width / 1.5f)), item9X, (float) ((num * 10f) - (width / 1.5f)));
+            graphics.DrawLine(new Pen(this.itemLineColor9, width), base.Width / 4, (rowHeight * 10f) - (width / 1.5f), item9X, (rowHeight * 10f) - (width / 1.5f));
             float item10X = this.LineStateChange(this.Item10LineState);
-            graphics.DrawLine(new Pen(this.itemLineColor10, width), (float) (base.Width / 4), (float) ((num * 11f) - (width / 1.5f)), item10X, (float) ((num * 11f) - (width / 1.5f)));
+            graphics.DrawLine(new Pen(this.itemLineColor10, width), base.Width / 4, (rowHeight * 11f) - (width / 1.5f), item10X, (rowHeight * 11f) - (width / 1.5f));
             this.picreportPrices.Image = backGround;
         }
 
@@ -270,27 +270,21 @@ namespace lorrelio.report
 
         private float LineStateChange(float LineState)
         {
-            float num = 0f;
             this.LineState1 = (float) ((base.Width / 4) * 1.5);
             this.LineState2 = (float) ((base.Width / 4) * 2.5);
             this.LineState3 = (float) ((base.Width / 4) * 3.5);
             switch (LineState)
             {
                 case 1f:
-                    LineState = this.LineState1;
-                    return (float) ((base.Width / 4) * 1.5);
+                    return this.LineState1;
 
                 case 2f:
-                    LineState = this.LineState2;
-                    return (float) ((base.Width / 4) * 2.5);
+                    return this.LineState2;
 
                 case 3f:
-                    LineState = this.LineState3;
-                    return (float) ((base.Width / 4) * 3.5);
+                    return this.LineState3;
             }
-            LineState = this.LineState3;
-            num = (float) ((base.Width / 4) * 3.5);
-            return num;
+            return this.LineState3;
         }
 
         private void picreportPrices_Load(object sender, EventArgs e)

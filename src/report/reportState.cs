@@ -12,7 +12,7 @@ namespace lorrelio.report
         private MyPictureBox picreportState;
         private Container components = null;
         private Color lineColor = Color.HotPink;
-        private string reportString = ("体检报告");
+        private string reportString = "体检报告";
         private Font reportFont = new Font("Arial", 10f, FontStyle.Regular);
         private Brush reportColor = Brushes.Black;
 
@@ -68,18 +68,18 @@ namespace lorrelio.report
             graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
             graphics.CompositingQuality = CompositingQuality.HighQuality;
             graphics.TextRenderingHint = TextRenderingHint.AntiAliasGridFit;
-            int num = 5;
+            int radius = 5;
             Rectangle rect = new Rectangle(3, 3, this.picreportState.Width - 9, this.picreportState.Height - 9);
             GraphicsPath path = new GraphicsPath();
             path.StartFigure();
-            path.AddArc(new Rectangle(rect.Location, new Size(2 * num, 2 * num)), 180f, 90f);
-            path.AddLine(new Point(rect.X + num, rect.Y), new Point(rect.Right - num, rect.Y));
-            path.AddArc(new Rectangle(new Point(rect.Right - (2 * num), rect.Y), new Size(2 * num, 2 * num)), 270f, 90f);
-            path.AddLine(new Point(rect.Right, rect.Y + num), new Point(rect.Right, rect.Bottom - num));
-            path.AddArc(new Rectangle(new Point(rect.Right - (2 * num), rect.Bottom - (2 * num)), new Size(2 * num, 2 * num)), 0f, 90f);
-            path.AddLine(new Point(rect.Right - num, rect.Bottom), new Point(rect.X + num, rect.Bottom));
-            path.AddArc(new Rectangle(new Point(rect.X, rect.Bottom - (2 * num)), new Size(2 * num, 2 * num)), 90f, 90f);
-            path.AddLine(new Point(rect.X, rect.Bottom - num), new Point(rect.X, rect.Y + num));
+            path.AddArc(new Rectangle(rect.Location, new Size(2 * radius, 2 * radius)), 180f, 90f);
+            path.AddLine(new Point(rect.X + radius, rect.Y), new Point(rect.Right - radius, rect.Y));
+            path.AddArc(new Rectangle(new Point(rect.Right - (2 * radius), rect.Y), new Size(2 * radius, 2 * radius)), 270f, 90f);
+            path.AddLine(new Point(rect.Right, rect.Y + radius), new Point(rect.Right, rect.Bottom - radius));
+            path.AddArc(new Rectangle(new Point(rect.Right - (2 * radius), rect.Bottom - (2 * radius)), new Size(2 * radius, 2 * radius)), 0f, 90f);
+            path.AddLine(new Point(rect.Right - radius, rect.Bottom), new Point(rect.X + radius, rect.Bottom));
+            path.AddArc(new Rectangle(new Point(rect.X, rect.Bottom - (2 * radius)), new Size(2 * radius, 2 * radius)), 90f, 90f);
+            path.AddLine(new Point(rect.X, rect.Bottom - radius), new Point(rect.X, rect.Y + radius));
             path.CloseFigure();
             graphics.DrawPath(new Pen(this.lineColor, 5f), path);
             graphics.FillPath(Brushes.White, path);
@@ -95,7 +95,7 @@ namespace lorrelio.report
             graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
             graphics.CompositingQuality = CompositingQuality.HighQuality;
             graphics.TextRenderingHint = TextRenderingHint.AntiAliasGridFit;
-            RectangleF layoutRectangle = new RectangleF(10f, 10f, (float) (backGround.Width - 20), (float) (backGround.Height - 10));
+            RectangleF layoutRectangle = new RectangleF(10f, 10f, backGround.Width - 20, backGround.Height - 10);
             graphics.DrawString(this.ReportString, this.reportFont, this.reportColor, layoutRectangle);
             graphics.ScaleTransform(1.5f, 1.5f);
             this.picreportState.Image = backGround;
