@@ -413,90 +413,90 @@ namespace lorrelio
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
             float x;
 			x=this.Width/10;
-            float a = 0;
-            float aa = 0.99f;
+            float lineOffset = 0;
+            float hValue = 0.99f;
             float y;
             y = picOtherNew.Height - 25;
 			float width=this.Width/11;
-			g.DrawLine(new Pen(ItemLineColor1,width),new PointF(x*1+a,y),new PointF(x*1+a,y-(item1*aa)));
-			g.DrawLine(new Pen(ItemLineColor2,width),new PointF(x*3+a,y),new PointF(x*3+a,y-(item2*aa)));
-			g.DrawLine(new Pen(ItemLineColor3,width),new PointF(x*5+a,y),new PointF(x*5+a,y-(item3*aa)));
-			g.DrawLine(new Pen(ItemLineColor4,width),new PointF(x*7+a,y),new PointF(x*7+a,y-(item4*aa)));
-			g.DrawLine(new Pen(ItemLineColor5,width),new PointF(x*9+a,y),new PointF(x*9+a,y-(item5*aa)));
+			g.DrawLine(new Pen(ItemLineColor1,width),new PointF(x*1+lineOffset,y),new PointF(x*1+lineOffset,y-(item1*hValue)));
+			g.DrawLine(new Pen(ItemLineColor2,width),new PointF(x*3+lineOffset,y),new PointF(x*3+lineOffset,y-(item2*hValue)));
+			g.DrawLine(new Pen(ItemLineColor3,width),new PointF(x*5+lineOffset,y),new PointF(x*5+lineOffset,y-(item3*hValue)));
+			g.DrawLine(new Pen(ItemLineColor4,width),new PointF(x*7+lineOffset,y),new PointF(x*7+lineOffset,y-(item4*hValue)));
+			g.DrawLine(new Pen(ItemLineColor5,width),new PointF(x*9+lineOffset,y),new PointF(x*9+lineOffset,y-(item5*hValue)));
 
 
-            float b = -12;
-            float bb = -34;
-            float bbb = -23;
-            float bbbb = -13;
-            float c = picOtherNew.Height - 35;
-            float d = 28;
+            float locWidth = -12;
+            float locWidthFor3Digits = -34;
+            float locWidthFor2Digits = -23;
+            float locWidthFor1Digits = -13;
+            float locHeightOfCenter = picOtherNew.Height - 35;
+            float locHeightOffset = 28;
             Font tmpFont = new Font("Nirmala UI", 25f, FontStyle.Regular);
             if (item1 >= 100)
             {
-                b = bb;
+                locWidth = locWidthFor3Digits;
             }
             else if (item1 >= 10)
             {
-                b = bbb;
+                locWidth = locWidthFor2Digits;
             }
             else
             {
-                b = bbbb;
+                locWidth = locWidthFor1Digits;
             }
-            g.DrawString(item1.ToString(), tmpFont, new SolidBrush(itemvalueColor1), new PointF(x * 1 + b, c - (item1 * aa) - d));
+            g.DrawString(item1.ToString(), tmpFont, new SolidBrush(itemvalueColor1), new PointF(x * 1 + locWidth, locHeightOfCenter - (item1 * hValue) - locHeightOffset));
             if (item2 >= 100)
             {
-                b = bb;
+                locWidth = locWidthFor3Digits;
             }
             else if (item2 >= 10)
             {
-                b = bbb;
+                locWidth = locWidthFor2Digits;
             }
             else
             {
-                b = bbbb;
+                locWidth = locWidthFor1Digits;
             }
-            g.DrawString(item2.ToString(), tmpFont, new SolidBrush(itemvalueColor2), new PointF(x * 3 + b, c - (item2 * aa) - d));
+            g.DrawString(item2.ToString(), tmpFont, new SolidBrush(itemvalueColor2), new PointF(x * 3 + locWidth, locHeightOfCenter - (item2 * hValue) - locHeightOffset));
             if (item3 >= 100)
             {
-                b = bb;
+                locWidth = locWidthFor3Digits;
             }
             else if (item3 >= 10)
             {
-                b = bbb;
+                locWidth = locWidthFor2Digits;
             }
             else
             {
-                b = bbbb;
+                locWidth = locWidthFor1Digits;
             }
-            g.DrawString(item3.ToString(), tmpFont, new SolidBrush(itemvalueColor3), new PointF(x * 5 + b, c - (item3 * aa) - d));
+            g.DrawString(item3.ToString(), tmpFont, new SolidBrush(itemvalueColor3), new PointF(x * 5 + locWidth, locHeightOfCenter - (item3 * hValue) - locHeightOffset));
             if (item4 >= 100)
             {
-                b = bb;
+                locWidth = locWidthFor3Digits;
             }
             else if (item4 >= 10)
             {
-                b = bbb;
+                locWidth = locWidthFor2Digits;
             }
             else
             {
-                b = bbbb;
+                locWidth = locWidthFor1Digits;
             }
-            g.DrawString(item4.ToString(), tmpFont, new SolidBrush(itemvalueColor4), new PointF(x * 7 + b, c - (item4 * aa) - d));
+            g.DrawString(item4.ToString(), tmpFont, new SolidBrush(itemvalueColor4), new PointF(x * 7 + locWidth, locHeightOfCenter - (item4 * hValue) - locHeightOffset));
             if (item5 >= 100)
             {
-                b = bb;
+                locWidth = locWidthFor3Digits;
             }
             else if (item5 >= 10)
             {
-                b = bbb;
+                locWidth = locWidthFor2Digits;
             }
             else
             {
-                b = bbbb;
+                locWidth = locWidthFor1Digits;
             }
-            g.DrawString(item5.ToString(), tmpFont, new SolidBrush(itemvalueColor5), new PointF(x * 9 + b, c - (item5 * aa) - d));
+            g.DrawString(item5.ToString(), tmpFont, new SolidBrush(itemvalueColor5), new PointF(x * 9 + locWidth, locHeightOfCenter - (item5 * hValue) - locHeightOffset));
 
             g.Dispose();
             Image oldImage = picOtherNew.Image;

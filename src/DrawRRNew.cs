@@ -482,35 +482,35 @@ namespace lorrelio
                 locWidth = locWidthFor2Digits;
             else
                 locWidth = locWidthFor1Digits;
-            g.DrawString(((float)item1).ToString(), font, new SolidBrush(itemvalueColor1), new PointF(stepWidth * 1 + locWidth, locHeightOfCenter - item1 * hValue - locHeightOffset));
+            g.DrawString(item1.ToString(), font, new SolidBrush(itemvalueColor1), new PointF(stepWidth * 1 + locWidth, locHeightOfCenter - item1 * hValue - locHeightOffset));
             if (item2 >= 100)
                 locWidth = locWidthFor3Digits;
             else if (item2 >= 10)
                 locWidth = locWidthFor2Digits;
             else
                 locWidth = locWidthFor1Digits;
-            g.DrawString(((float)item2).ToString(), font, new SolidBrush(itemvalueColor2), new PointF(stepWidth * 3 + locWidth, locHeightOfCenter - item2 * hValue - locHeightOffset));
+            g.DrawString(item2.ToString(), font, new SolidBrush(itemvalueColor2), new PointF(stepWidth * 3 + locWidth, locHeightOfCenter - item2 * hValue - locHeightOffset));
             if (item3 >= 100)
                 locWidth = locWidthFor3Digits;
             else if (item3 >= 10)
                 locWidth = locWidthFor2Digits;
             else
                 locWidth = locWidthFor1Digits;
-            g.DrawString(((float)item3).ToString(), font, new SolidBrush(itemvalueColor3), new PointF(stepWidth * 5 + locWidth, locHeightOfCenter - item3 * hValue - locHeightOffset));
+            g.DrawString(item3.ToString(), font, new SolidBrush(itemvalueColor3), new PointF(stepWidth * 5 + locWidth, locHeightOfCenter - item3 * hValue - locHeightOffset));
             if (item4 >= 100)
                 locWidth = locWidthFor3Digits;
             else if (item4 >= 10)
                 locWidth = locWidthFor2Digits;
             else
                 locWidth = locWidthFor1Digits;
-            g.DrawString(((float)item4).ToString(), font, new SolidBrush(itemvalueColor4), new PointF(stepWidth * 7 + locWidth, locHeightOfCenter - item4 * hValue - locHeightOffset));
+            g.DrawString(item4.ToString(), font, new SolidBrush(itemvalueColor4), new PointF(stepWidth * 7 + locWidth, locHeightOfCenter - item4 * hValue - locHeightOffset));
             if (item5 >= 100)
                 locWidth = locWidthFor3Digits;
             else if (item5 >= 10)
                 locWidth = locWidthFor2Digits;
             else
                 locWidth = locWidthFor1Digits;
-            g.DrawString(((float)item5).ToString(), font, new SolidBrush(itemvalueColor5), new PointF(stepWidth * 9 + locWidth, locHeightOfCenter - item5 * hValue - locHeightOffset));
+            g.DrawString(item5.ToString(), font, new SolidBrush(itemvalueColor5), new PointF(stepWidth * 9 + locWidth, locHeightOfCenter - item5 * hValue - locHeightOffset));
             g.Dispose();
             Image oldImage = picRRNew.Image;
             picRRNew.Image = RRNewImag;

@@ -564,7 +564,7 @@ namespace lorrelio
             backGraphics.DrawLine(BackGroundGridPen, 0,  picPoint.Height - coorX, picPoint.Width - coorX, 0);//斜线分界标准线
 
             if (isShowTitle)
-                backGraphics.DrawString(titleString, titleFont, new SolidBrush(titleColor), new PointF( this.Width / 3 - titleString.Length * titleFont.Size / 2, (float)(this.Height - 25)));
+                backGraphics.DrawString(titleString, titleFont, new SolidBrush(titleColor), new PointF( this.Width / 3 - titleString.Length * titleFont.Size / 2, this.Height - 25));
 
 
             //释放

@@ -478,7 +478,7 @@ namespace lorrelio
             backGraphics.DrawLine(penGrid, picPoint.Width - coorX-1, 0, picPoint.Width - coorX-1, picPoint.Height - coorX);  //竖线
 
 
-            backGraphics.DrawString(titleString, titleFont, new SolidBrush(titleColor), new PointF(this.Width / 3 - titleString.Length * titleFont.Size / 2, (float)(this.Height-25)));
+            backGraphics.DrawString(titleString, titleFont, new SolidBrush(titleColor), new PointF(this.Width / 3 - titleString.Length * titleFont.Size / 2, this.Height-25));
 
             //释放
 
