@@ -21,7 +21,7 @@ namespace VEDIOSTRDLAB
         /// <summary>
         /// 保存一个体检包；最后一包上传全部数据，报告获取成功返回true
         /// </summary>
-        public bool PostPorts(byte[] data, byte[] mainLens)
+        public bool PostPorts(byte[] data, byte[] tjPackageData)
         {
             lock (locker)
             {
@@ -29,7 +29,7 @@ namespace VEDIOSTRDLAB
                 {
                     start_time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 }
-                Array.Copy(data, 0, mainLens, TJportInf.now_times * data.Length, data.Length);
+                Array.Copy(data, 0, tjPackageData, TJportInf.now_times * data.Length, data.Length);
                 using (FileStream fs = new FileStream(TJportInf.now_bin_file_name, FileMode.Append))
                 {
                     fs.Write(data, 0, data.Length);
@@ -52,7 +52,7 @@ namespace VEDIOSTRDLAB
                     height: "",
                     weight: "",
                     part: "finger",
-                    data: Convert.ToBase64String(mainLens),
+                    data: Convert.ToBase64String(tjPackageData),
                     fisnished: "1",
                     model_no: information.version_name,
                     client_id: "<CLIENT_ID>",

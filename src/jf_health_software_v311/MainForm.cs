@@ -112,7 +112,7 @@ namespace lorrelio
         byte[] send88 = { 0x88 };
         public bool IsLogin = false;
         private bool TJstate = false;
-        byte[] mainLens;
+        byte[] tjPackageData;
 
         private void initPackageIndex()
         {
@@ -127,7 +127,7 @@ namespace lorrelio
         {
             try
             {
-                byte len;
+                byte receivedByte;
                 byte[] buf = new byte[serialport.BytesToRead];
                 int r = buf.Length;
                 serialport.Read(buf, 0, r);
@@ -136,10 +136,10 @@ namespace lorrelio
                     for (int i = 0; i < r; i++)
                     {
 
-                        len = buf[i];
+                        receivedByte = buf[i];
                         //单通道版本:76长度；三通道版本：272长度
                         //HRV协议：88长度，三通道HRV：284
-                        if (len == 0xFF && headflag == false)
+                        if (receivedByte == 0xFF && headflag == false)
                         {
                             headflag = true;
                             jfPackagebufIndex = 0;
@@ -212,7 +212,7 @@ namespace lorrelio
                         }
                         if (jfPackagebufIndex < receivedPackageData.Length)
                         {
-                            receivedPackageData[jfPackagebufIndex] = len;
+                            receivedPackageData[jfPackagebufIndex] = receivedByte;
                             jfPackagebufIndex++;
                         }
                     }
@@ -233,7 +233,7 @@ namespace lorrelio
             if (TJstate)
             {
                 SaveTJPack(data, len);
-                if ((ulong)tjPacketCnt >= TJportInf.times)
+                if (tjPacketCnt >= TJportInf.times)
                 {
                     //发送完成未为获取报告
                     isreport = true;
@@ -364,11 +364,11 @@ namespace lorrelio
             bool flag;
             if (!information.threePassageDevice)
             {
-                flag = savedata.PostPorts(tjrecData.data, mainLens);
+                flag = savedata.PostPorts(tjrecData.data, tjPackageData);
             }
             else
             {
-                flag = savedata.PostPorts(tjrecData196, mainLens);
+                flag = savedata.PostPorts(tjrecData196, tjPackageData);
             }
             if (isreport)
             {
@@ -437,12 +437,12 @@ namespace lorrelio
             //单通道版本
             if (ssrecData.HeartRate != null)
             {
-                drawOthers1.changeColor((float)ssrecData.HeartRate[0], ssrecData.SpO2[0], (float)ssrecData.Dbp[0], (float)ssrecData.Sbp[0], (float)ssrecData.Bk[0]);
-                drawOthers1.ShowOtherNewImage((float)ssrecData.HeartRate[0], ssrecData.SpO2[0], (float)ssrecData.Dbp[0], (float)ssrecData.Sbp[0], (float)ssrecData.Bk[0]);
+                drawOthers1.changeColor(ssrecData.HeartRate[0], ssrecData.SpO2[0], ssrecData.Dbp[0], ssrecData.Sbp[0], ssrecData.Bk[0]);
+                drawOthers1.ShowOtherNewImage(ssrecData.HeartRate[0], ssrecData.SpO2[0], ssrecData.Dbp[0], ssrecData.Sbp[0], ssrecData.Bk[0]);
                 if (information.hrvDevice)
                 {
                     showRRNew1.changeColor(ssrecData.rmsdd[0]);
-                    showRRNew1.ShowRRNewImage((float)ssrecData.rr[0], (float)ssrecData.sdann[0], (float)ssrecData.rmsdd[0], (float)ssrecData.nn50[0], (float)ssrecData.pnn50[0]);
+                    showRRNew1.ShowRRNewImage(ssrecData.rr[0], ssrecData.sdann[0], ssrecData.rmsdd[0], ssrecData.nn50[0], ssrecData.pnn50[0]);
                 }
                 else 
                 {
@@ -467,7 +467,7 @@ namespace lorrelio
                     myPoint1.Invoke(new Action(() =>
                     {
                         if (lis >= 2)
-                            myPoint1.ShowAddValue((float)rraLists[lis - 1], (float)rraLists[lis - 2]);
+                            myPoint1.ShowAddValue(rraLists[lis - 1], rraLists[lis - 2]);
                     }));
 
                 }
@@ -549,7 +549,7 @@ namespace lorrelio
                             myPoint1.NoteMessages = new MyPoint.PointValue[1000];
                             serialport.Open();
                             button_start_collect.Text = "结束";
-                            serialport.Write(send8a, 0, 5);
+                            serialport.Write(send8a, 0, send8a.Length);
                             CJState = true;
                             _sysTimer.Start();
                             newTimer.Enabled = true;
@@ -576,7 +576,7 @@ namespace lorrelio
                             myPoint1.NoteMessages = new MyPoint.PointValue[1000];
                             serialport.Open();
                             button_start_collect.Text = "结束";
-                            serialport.Write(send8a, 0, 5);
+                            serialport.Write(send8a, 0, send8a.Length);
                             CJState = true;
                             _sysTimer.Start();
                             newTimer.Enabled = true;
@@ -596,7 +596,7 @@ namespace lorrelio
                                     myPoint1.NoteMessages = new MyPoint.PointValue[1000];
                                     serialport.Open();
                                     button_start_collect.Text = "结束";
-                                    serialport.Write(send8a, 0, 5);
+                                    serialport.Write(send8a, 0, send8a.Length);
                                     CJState = true;
                                     _sysTimer.Start();
                                     newTimer.Enabled = true;
@@ -626,7 +626,7 @@ namespace lorrelio
                         myPoint1.noteNow = 0;
                         myPoint1.NoteMessages = new MyPoint.PointValue[1000];
                         button_start_collect.Text = "结束";
-                        serialport.Write(send8a, 0, 5);
+                        serialport.Write(send8a, 0, send8a.Length);
                         CJState = true;
                         _sysTimer.Start();
                         newTimer.Enabled = true;
@@ -648,7 +648,7 @@ namespace lorrelio
                     {
                         xiuzheng = 10;
                         newTimer.Enabled = false;
-                        serialport.Write(send88, 0, 1);
+                        serialport.Write(send88, 0, send88.Length);
                         CJState = false;
                         button_start_collect.Text = "开始采集";
                         serialport.Close();
@@ -736,11 +736,11 @@ namespace lorrelio
                         });
                         if (information.threePassageDevice)
                         {
-                            mainLens = new byte[196 * TJportInf.times];
+                            tjPackageData = new byte[196 * TJportInf.times];
                         }
                         else
                         {
-                            mainLens = new byte[168 * TJportInf.times];
+                            tjPackageData = new byte[168 * TJportInf.times];
                         }
                         TJstate = true;
                     })).Start();
