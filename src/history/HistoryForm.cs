@@ -73,7 +73,6 @@ namespace lorrelio.history
                 time =  DateTime.Now.ToString("yyyy-MM-dd") + " 00:00:00";
             }
 
-            string result;
             HistoryResponse response = new HistoryResponse(
                     server: service,
                     account_name: "<ACCOUNT_NAME>",
@@ -84,8 +83,7 @@ namespace lorrelio.history
                     time_zone: "1d");
             string jsonstr = JsonConvert.SerializeObject(response);
 
-            result = HTTP.DealPost(url, jsonstr);
-            return result;
+            return HTTP.DealPost(url, jsonstr);
         }
 
         private string getrrAData(string phone, string password, string time, string url)
@@ -95,7 +93,6 @@ namespace lorrelio.history
                 time = DateTime.Now.ToString("yyyy-MM-dd") + " 00:00:00";
             }
 
-            string result;
             var arrayserver = new string[] { "RRInterval", "PulseWave" };
             RRAResponse response = new RRAResponse(
                     server: arrayserver,
@@ -107,16 +104,15 @@ namespace lorrelio.history
                     time_zone: "1d");
             string jsonstr = JsonConvert.SerializeObject(response);
 
-            result = HTTP.DealPost(url, jsonstr);
-            return result;
+            return HTTP.DealPost(url, jsonstr);
         }
 
         private void showChart(string title, string services1, string services2, double[] points1, double[] points2)
         {
-            string[] ads = new string[points1.Length];
+            string[] timeLabels = new string[points1.Length];
             for (int i = 0; i < points1.Length; i++)
             {
-                ads[i] = timeList[i];
+                timeLabels[i] = timeList[i];
             }
 
 
@@ -129,10 +125,10 @@ namespace lorrelio.history
 
             charthistory.Series[0].XValueType = ChartValueType.String;
             charthistory.Series[1].XValueType = ChartValueType.String;
-            charthistory.Series[0].Points.DataBindXY(ads, points1);
+            charthistory.Series[0].Points.DataBindXY(timeLabels, points1);
             if (services2 !=null && points2.Length == points1.Length)
             {
-                charthistory.Series[1].Points.DataBindXY(ads, points2);
+                charthistory.Series[1].Points.DataBindXY(timeLabels, points2);
             }
             else
             {
@@ -270,8 +266,8 @@ namespace lorrelio.history
                         textBox1_report.Visible = false;
                         listBox_report.Visible = false;
 
-                        string rrUrl = "/V2.0/physical_exam/basehealthy";
-                        string result = getHistoryData("htrate", TJportInf.UserName, TJportInf.PassWord, selectDataTime, rrUrl);
+                        string htrateUrl = "/V2.0/physical_exam/basehealthy";
+                        string result = getHistoryData("htrate", TJportInf.UserName, TJportInf.PassWord, selectDataTime, htrateUrl);
                         double[] json_htrate = makeDataV2(result, "htrate", "htrate_ave");
 
                         double[] json_htrate_ave = { };
@@ -328,8 +324,8 @@ namespace lorrelio.history
                         textBox1_report.Visible = false;
                         listBox_report.Visible = false;
 
-                        string rwUrl = "/V2.0/physical_exam/basehealthy";
-                        string result = getHistoryData("rr", TJportInf.UserName, TJportInf.PassWord, selectDataTime, rwUrl);
+                        string rrUrl = "/V2.0/physical_exam/basehealthy";
+                        string result = getHistoryData("rr", TJportInf.UserName, TJportInf.PassWord, selectDataTime, rrUrl);
                         double[] json_rr = makeDataV2(result, "rr", "rr_ave");
 
                         double[] json_rr_ave = { };
