@@ -492,7 +492,7 @@ namespace lorrelio
                 }
                 noteMessages[noteNow - 1].Value = newValue;
                 noteMessages[noteNow - 1].X = picCurveShow.Width;
-                noteMessages[noteNow - 1].Y = (int)(picCurveShow.Height - newValue / (yMaxValue - yMinValue) * picCurveShow.Height) / 5 + 90;
+                noteMessages[noteNow - 1].Y = ValueToY(newValue);
             }
             else
             {
@@ -503,9 +503,14 @@ namespace lorrelio
                 }
                 noteMessages[noteNow].Value = newValue;
                 noteMessages[noteNow].X = picCurveShow.Width;
-                noteMessages[noteNow].Y = (int)(picCurveShow.Height - newValue / (yMaxValue - yMinValue) * picCurveShow.Height) / 5 + 90;
+                noteMessages[noteNow].Y = ValueToY(newValue);
                 noteNow = noteNow + 1;
             }
+        }
+        /// <summary>数值在波形图中的纵坐标</summary>
+        private int ValueToY(int value)
+        {
+            return (int)(picCurveShow.Height - value / (yMaxValue - yMinValue) * picCurveShow.Height) / 5 + 90;
         }
         /// <summary>坐标数据更新 </summary>
         private void RefurbishArray()
@@ -514,7 +519,7 @@ namespace lorrelio
             for (int i = 0; i <= noteNow; ++i)
             {
                 noteMessages[i].X = noteMessages[i].X + (picCurveShow.Width - lastTimeSystemWindowWidth);
-                noteMessages[i].Y = (int)(picCurveShow.Height - noteMessages[i].Value / (yMaxValue - yMinValue) * picCurveShow.Height) / 5 + 90;
+                noteMessages[i].Y = ValueToY(noteMessages[i].Value);
             }
             lastTimeSystemWindowHeight = picCurveShow.Height;
             lastTimeSystemWindowWidth = picCurveShow.Width;
