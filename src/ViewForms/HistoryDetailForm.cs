@@ -50,7 +50,7 @@ namespace lorrelio.ViewForms
             hisPoint1.NoteMessages = new HisPoint.PointValue[1000];
             if (r.RRInterval != null)
             {
-                for (int i = 0; i < r.RRInterval.Length - 2; i++)
+                for (int i = 0; i < r.RRInterval.Length - 1; i++)
                 {
                     hisPoint1.ShowAddValue((float)r.RRInterval[i] / 10, (float)r.RRInterval[i + 1] / 10);
                 }

@@ -51,7 +51,7 @@ namespace lorrelio.ViewForms
                 liuPoint21.noteNow = 0;
                 liuPoint21.NoteMessages = new MyPoint.PointValue[1000];
 
-                for (int i = 0; i < HttpReport.rra.Length-2; i++)
+                for (int i = 0; i < HttpReport.rra.Length-1; i++)
                 {
                     liuPoint21.ShowAddValue(Convert.ToInt32(HttpReport.rra.GetValue(i).ToString()) / 10,
                         Convert.ToInt32(HttpReport.rra.GetValue(i + 1).ToString()) / 10);
@@ -73,7 +73,7 @@ namespace lorrelio.ViewForms
                     int max = buffList.Max();
                     int min = buffList.Min();
                     int diffence = max - min;
-                    float compart = diffence / 200f;
+                    float compart = diffence == 0 ? 1 : diffence / 200f;  //波形全平时按1缩放，画在底线上
                     for (int i = 0; i < buffList.Count; i++)
                     {
                         this.oneWave1.ShowAddValue(i, (buffList.ElementAt(i)- min)/compart);

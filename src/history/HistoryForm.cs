@@ -478,6 +478,11 @@ namespace lorrelio.history
                 string rrAUrl = "/V2.0/physical_exam/specialhealthy";
                 string result = getrrAData(TJportInf.UserName, TJportInf.PassWord, request.result[listBox_report.SelectedIndex].start_time, rrAUrl);
                 BaseRequest rrA = JsonConvert.DeserializeObject<BaseRequest>(result);
+                if (rrA == null || rrA.result == null || rrA.result.Length == 0)
+                {
+                    MessageBox.Show("获取失败");
+                    return;
+                }
                 request.result[listBox_report.SelectedIndex].RRInterval = rrA.result[0].RRInterval;
                 request.result[listBox_report.SelectedIndex].PulseWave = rrA.result[0].PulseWave;
 

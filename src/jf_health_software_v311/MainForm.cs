@@ -58,7 +58,7 @@ namespace lorrelio
             if (dllName.EndsWith("_resources")) return null;
             ResourceManager rm = new ResourceManager(GetType().Namespace + ".Properties.Resources", Assembly.GetExecutingAssembly());
             byte[] bytes = (byte[])rm.GetObject(dllName);
-            return Assembly.Load(bytes);
+            return bytes == null ? null : Assembly.Load(bytes);  //资源里没有的程序集交回运行时处理
         }
 
         [DllImport("kernel32.dll", SetLastError = true)]
@@ -250,7 +250,6 @@ namespace lorrelio
                         progressBar1.Maximum = (int)TJportInf.times;
                         progressBar1.Value = (int)tjPacketCnt + 1;
                         button_test.Text = "体检包:" + tjPacketCnt.ToString();
-                        button_test.Enabled = false;
                         tjstate_label.Visible = true;
                         if (TJportInf.long_chackup) tjstate_label.Text = "体检状态：长体检";
                         else tjstate_label.Text = "体检状态：" + TJportInf.TJtime + " 体检";
@@ -582,7 +581,7 @@ namespace lorrelio
                             newTimer.Enabled = true;
                             createCSVTitle();
                         }
-                        catch (Exception ep)
+                        catch (Exception)  //重选串口后再试，失败时报再试的异常
                         {
                             SerialPortSettingForm form = new SerialPortSettingForm();
                             form.ShowDialog();
@@ -602,7 +601,7 @@ namespace lorrelio
                                     newTimer.Enabled = true;
                                     createCSVTitle();
                                 }
-                                catch (Exception)
+                                catch (Exception ep)
                                 {
                                     MessageBox.Show("串口打开失败！" + ep);
                                     button_start_collect.Text = "开始采集";

@@ -66,6 +66,12 @@ namespace lorrelio.report
             {
                 this.components.Dispose();
             }
+            if (disposing)
+            {
+                this.titleFont.Dispose();
+                this.itemFont.Dispose();
+                this.itemFontABC.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -192,7 +198,7 @@ namespace lorrelio.report
             path.AddArc(new Rectangle(new Point(rect.X, rect.Bottom - (2 * radius)), new Size(2 * radius, 2 * radius)), 90f, 90f);
             path.AddLine(new Point(rect.X, rect.Bottom - radius), new Point(rect.X, rect.Y + radius));
             path.CloseFigure();
-            graphics.DrawPath(new Pen(this.lineColor, 5f), path);
+            using (Pen borderPen = new Pen(this.lineColor, 5f)) graphics.DrawPath(borderPen, path);
             graphics.FillPath(Brushes.White, path);
             Pen pen = new Pen(this.lineColor, 1f);
             graphics.DrawLine(pen, base.Width / 4, 0, base.Width / 4, base.Height);
@@ -226,6 +232,9 @@ namespace lorrelio.report
             graphics.DrawString(this.itemString8, this.itemFontABC, this.itemColor, x, (rowHeight * 8.5f) - (this.titleFont.Size / 2f));
             graphics.DrawString(this.itemString9, this.itemFontABC, this.itemColor, x, (rowHeight * 9.5f) - (this.titleFont.Size / 2f));
             graphics.DrawString(this.itemString10, this.itemFontABC, this.itemColor, x, (rowHeight * 10.5f) - (this.titleFont.Size / 2f));
+            pen.Dispose();
+            path.Dispose();
+            graphics.Dispose();
 
             return image;
         }
@@ -241,31 +250,34 @@ namespace lorrelio.report
             graphics.TextRenderingHint = TextRenderingHint.AntiAliasGridFit;
             float rowHeight = base.Height / 11;
             float width = (base.Height / 14);
-            graphics.DrawLine(new Pen(this.itemLineColor1, width), base.Width / 4, (rowHeight * 2f) - (width / 1.5f), this.Item1LineState, (rowHeight * 2f) - (width / 1.5f));
-            graphics.DrawLine(new Pen(this.itemLineColor2, width), base.Width / 4, (rowHeight * 3f) - (width / 1.5f), this.Item2LineState, (rowHeight * 3f) - (width / 1.5f));
-            graphics.DrawLine(new Pen(this.itemLineColor3, width), base.Width / 4, (rowHeight * 4f) - (width / 1.5f), this.Item3LineState, (rowHeight * 4f) - (width / 1.5f));
-            graphics.DrawLine(new Pen(this.itemLineColor4, width), base.Width / 4, (rowHeight * 5f) - (width / 1.5f), this.Item4LineState, (rowHeight * 5f) - (width / 1.5f));
-            graphics.DrawLine(new Pen(this.itemLineColor5, width), base.Width / 4, (rowHeight * 6f) - (width / 1.5f), this.Item5LineState, (rowHeight * 6f) - (width / 1.5f));
+            using (Pen linePen = new Pen(this.itemLineColor1, width)) graphics.DrawLine(linePen, base.Width / 4, (rowHeight * 2f) - (width / 1.5f), this.LineStateChange(this.Item1LineState), (rowHeight * 2f) - (width / 1.5f));
+            using (Pen linePen = new Pen(this.itemLineColor2, width)) graphics.DrawLine(linePen, base.Width / 4, (rowHeight * 3f) - (width / 1.5f), this.LineStateChange(this.Item2LineState), (rowHeight * 3f) - (width / 1.5f));
+            using (Pen linePen = new Pen(this.itemLineColor3, width)) graphics.DrawLine(linePen, base.Width / 4, (rowHeight * 4f) - (width / 1.5f), this.LineStateChange(this.Item3LineState), (rowHeight * 4f) - (width / 1.5f));
+            using (Pen linePen = new Pen(this.itemLineColor4, width)) graphics.DrawLine(linePen, base.Width / 4, (rowHeight * 5f) - (width / 1.5f), this.LineStateChange(this.Item4LineState), (rowHeight * 5f) - (width / 1.5f));
+            using (Pen linePen = new Pen(this.itemLineColor5, width)) graphics.DrawLine(linePen, base.Width / 4, (rowHeight * 6f) - (width / 1.5f), this.LineStateChange(this.Item5LineState), (rowHeight * 6f) - (width / 1.5f));
             float item6X = this.LineStateChange(this.Item6LineState);  //1/2/3档换算为横坐标，不写回属性
-            graphics.DrawLine(new Pen(this.itemLineColor6, width), base.Width / 4, (rowHeight * 7f) - (width / 1.5f), item6X, (rowHeight * 7f) - (width / 1.5f));
+            using (Pen linePen = new Pen(this.itemLineColor6, width)) graphics.DrawLine(linePen, base.Width / 4, (rowHeight * 7f) - (width / 1.5f), item6X, (rowHeight * 7f) - (width / 1.5f));
             float item7X = this.LineStateChange(this.Item7LineState);
-            graphics.DrawLine(new Pen(this.itemLineColor7, width), base.Width / 4, (rowHeight * 8f) - (width / 1.5f), item7X, (rowHeight * 8f) - (width / 1.5f));
+            using (Pen linePen = new Pen(this.itemLineColor7, width)) graphics.DrawLine(linePen, base.Width / 4, (rowHeight * 8f) - (width / 1.5f), item7X, (rowHeight * 8f) - (width / 1.5f));
             float item8X = this.LineStateChange(this.Item8LineState);
-            graphics.DrawLine(new Pen(this.itemLineColor8, width), base.Width / 4, (rowHeight * 9f) - (width / 1.5f), item8X, (rowHeight * 9f) - (width / 1.5f));
+            using (Pen linePen = new Pen(this.itemLineColor8, width)) graphics.DrawLine(linePen, base.Width / 4, (rowHeight * 9f) - (width / 1.5f), item8X, (rowHeight * 9f) - (width / 1.5f));
             float item9X = this.LineStateChange(this.Item9LineState);
-            graphics.DrawLine(new Pen(this.itemLineColor9, width), base.Width / 4, (rowHeight * 10f) - (width / 1.5f), item9X, (rowHeight * 10f) - (width / 1.5f));
+            using (Pen linePen = new Pen(this.itemLineColor9, width)) graphics.DrawLine(linePen, base.Width / 4, (rowHeight * 10f) - (width / 1.5f), item9X, (rowHeight * 10f) - (width / 1.5f));
             float item10X = this.LineStateChange(this.Item10LineState);
-            graphics.DrawLine(new Pen(this.itemLineColor10, width), base.Width / 4, (rowHeight * 11f) - (width / 1.5f), item10X, (rowHeight * 11f) - (width / 1.5f));
+            using (Pen linePen = new Pen(this.itemLineColor10, width)) graphics.DrawLine(linePen, base.Width / 4, (rowHeight * 11f) - (width / 1.5f), item10X, (rowHeight * 11f) - (width / 1.5f));
+            graphics.Dispose();
+            Image oldImage = this.picreportPrices.Image;
             this.picreportPrices.Image = backGround;
+            oldImage?.Dispose();
         }
 
         public void setDataView(float item1, float item2, float item3, float item4, float item5)
         {
-            this.Item1LineState = this.LineStateChange(item1);
-            this.Item2LineState = this.LineStateChange(item2);
-            this.Item3LineState = this.LineStateChange(item3);
-            this.Item4LineState = this.LineStateChange(item4);
-            this.Item5LineState = this.LineStateChange(item5);
+            this.Item1LineState = item1;  //存1/2/3档，画时按当前宽度换算
+            this.Item2LineState = item2;
+            this.Item3LineState = item3;
+            this.Item4LineState = item4;
+            this.Item5LineState = item5;
         }
 
         private float LineStateChange(float LineState)

@@ -27,6 +27,10 @@ namespace lorrelio.report
             {
                 this.components.Dispose();
             }
+            if (disposing)
+            {
+                this.reportFont.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -81,8 +85,10 @@ namespace lorrelio.report
             path.AddArc(new Rectangle(new Point(rect.X, rect.Bottom - (2 * radius)), new Size(2 * radius, 2 * radius)), 90f, 90f);
             path.AddLine(new Point(rect.X, rect.Bottom - radius), new Point(rect.X, rect.Y + radius));
             path.CloseFigure();
-            graphics.DrawPath(new Pen(this.lineColor, 5f), path);
+            using (Pen pen = new Pen(this.lineColor, 5f)) graphics.DrawPath(pen, path);
             graphics.FillPath(Brushes.White, path);
+            path.Dispose();
+            graphics.Dispose();
             return image;
         }
 
@@ -98,7 +104,10 @@ namespace lorrelio.report
             RectangleF layoutRectangle = new RectangleF(10f, 10f, backGround.Width - 20, backGround.Height - 10);
             graphics.DrawString(this.ReportString, this.reportFont, this.reportColor, layoutRectangle);
             graphics.ScaleTransform(1.5f, 1.5f);
+            graphics.Dispose();
+            Image oldImage = this.picreportState.Image;
             this.picreportState.Image = backGround;
+            oldImage?.Dispose();
         }
 
         private void picreportState_Load(object sender, EventArgs e)

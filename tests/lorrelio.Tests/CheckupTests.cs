@@ -42,11 +42,17 @@ namespace lorrelio.Tests
                 Assert.True(Ui.PumpUntil(() => Ui.Open<ReportNewForm>() != null, 30000));
                 ReportNewForm report = Ui.Open<ReportNewForm>();
                 Assert.InRange(int.Parse(Ui.Get<Label>(report, "label_htrate").Text), hr - 4, hr + 4);
-                Assert.True(report.liuPoint21.noteNow > 3);
+                Assert.Equal(HttpReport.rra.Length - 1, report.liuPoint21.noteNow);  //每对相邻的RR间期一点，含最后一对
                 Assert.True(report.oneWave1.noteNow > 50);
                 Assert.Equal(6 * 168, new FileInfo(TJportInf.now_bin_file_name).Length);
                 string started = HttpReport.request.result[0].start_time;
                 report.Close();
+                //全平的特征波形画在底线上
+                HttpReport.pulseWave = new[] { 7, 7, 7 };
+                ReportNewForm flat = new ReportNewForm { request = HttpReport.request };
+                flat.Show();
+                Assert.Equal(250, flat.oneWave1.NoteMessages[0].Y);
+                flat.Close();
 
                 HistoryForm history = new HistoryForm();
                 Ui.Dismissing(history.Show, "MessageBoxForm");
@@ -102,11 +108,17 @@ namespace lorrelio.Tests
                 prices.ShowreportPrices();
                 Bitmap image = (Bitmap)Ui.Get<PictureBox>(prices, "picreportPrices").Image;
                 Assert.Equal(Color.White.ToArgb(), image.GetPixel(300, 195).ToArgb());
+                //改变宽度后第1-5项仍画到所在档的一栏；旧图被释放
+                prices.setDataView(1, 1, 1, 1, 1);
+                prices.Width = 400;
+                prices.ShowreportPrices();
+                Assert.Equal(Color.White.ToArgb(), ((Bitmap)Ui.Get<PictureBox>(prices, "picreportPrices").Image).GetPixel(170, 45).ToArgb());
+                Assert.Throws<ArgumentException>(() => image.Width);
             }
         }
 
         [Fact]
-        public void CheckupIsRefusedUntilCollectingAndLoggedIn()
+        public void CheckupIsRefusedUntilCollectingAndLoggedInAndStopsOnItsButton()
         {
             Prepare(Environment.GetEnvironmentVariable("LORRELIO_SENSOR_PORT"), 6);
             Ui.WithMainForm(form =>
@@ -114,7 +126,17 @@ namespace lorrelio.Tests
                 Assert.Equal(new[] { "请打开串口" }, Ui.Dismissing(() => Ui.Click(form, "button3_Click"), "MessageBoxForm"));
                 Ui.Click(form, "button1_Click");
                 Assert.Equal(new[] { "请登录！" }, Ui.Dismissing(() => Ui.Click(form, "button3_Click"), "MessageBoxForm"));
-                Assert.Equal("体检", Ui.Get<Control>(form, "button_test").Text);
+                Control button = Ui.Get<Control>(form, "button_test");
+                Assert.Equal("体检", button.Text);
+
+                //体检中按钮仍可点，点了即停止体检
+                form.IsLogin = true;
+                Ui.Dismissing(() => Ui.Click(form, "button3_Click"), "TJSettingForm");
+                Assert.True(Ui.PumpUntil(() => button.Text.StartsWith("体检包"), 10000));
+                Assert.True(button.Enabled);
+                Ui.Click(form, "button3_Click");
+                Ui.Pump(2500);
+                Assert.Equal("体检", button.Text);
             });
         }
     }

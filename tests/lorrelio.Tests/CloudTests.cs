@@ -1,7 +1,9 @@
 using lorrelio.history;
+using lorrelio.Model.request;
 using lorrelio.report;
 using lorrelio.ViewForms;
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -73,9 +75,18 @@ namespace lorrelio.Tests
             Ui.Click(form, "listBox_report_Click");
             HistoryDetailForm detail = Ui.Open<HistoryDetailForm>();
             Assert.Contains("心率：75", Ui.Get<Label>(detail, "label_values").Text);
-            Assert.Contains("心率正常", Ui.Get<reportState>(detail, "reportState1").ReportString);
-            Assert.True(Ui.Get<HisPoint>(detail, "hisPoint1").noteNow > 10);
+            reportState state = Ui.Get<reportState>(detail, "reportState1");
+            Assert.Contains("心率正常", state.ReportString);
+            Assert.Equal(detail.resultRequest.RRInterval.Length - 1, Ui.Get<HisPoint>(detail, "hisPoint1").noteNow);  //每对相邻的RR间期一点，含最后一对
+            Image old = Ui.Get<PictureBox>(state, "picreportState").Image;
+            state.ShowreportState();
+            Assert.Throws<ArgumentException>(() => old.Width);
             detail.Close();
+
+            //云端查不到这份报告的详情：说获取失败，不打开详情
+            Ui.Get<BaseRequest>(form, "request").result[1].start_time = "2026-12-01 12:11:00";
+            Assert.Equal(new[] { "获取失败" }, Ui.Dismissing(() => Ui.Click(form, "listBox_report_Click"), "MessageBoxForm"));
+            Assert.Null(Ui.Open<HistoryDetailForm>());
             form.Close();
         }
 

@@ -141,6 +141,20 @@ namespace lorrelio.Tests
                 var said = Ui.Dismissing(() => Ui.Click(form, "button1_Click"), "SerialPortSettingForm", "MessageBoxForm");
                 Assert.StartsWith("串口打开失败！", said.Last());
                 Assert.Equal("开始采集", Ui.Get<Control>(form, "button_start_collect").Text);
+
+                //设置里另选的串口也打不开：报的是这次的错误
+                Timer choose = new Timer { Interval = 200 };
+                choose.Tick += (s, e) =>
+                {
+                    SerialPortSettingForm dialog = Ui.Open<SerialPortSettingForm>();
+                    if (dialog == null || !dialog.Visible) return;
+                    Ui.Get<ComboBox>(dialog, "comboBox_port").Text = "/dev/null";
+                    Ui.Click(dialog, "button_ok_Click");
+                };
+                choose.Start();
+                said = Ui.Dismissing(() => Ui.Click(form, "button1_Click"), "MessageBoxForm");
+                choose.Dispose();
+                Assert.Contains("Inappropriate ioctl for device", said.Last());
             });
         }
 

@@ -33,6 +33,9 @@ namespace lorrelio.Tests
             Assert.Equal("安泰宝", title);
             Assert.Equal(4, panels);
             Assert.Equal(new[] { "体检", "历史数据", "开始采集", "登录" }.OrderBy(t => t), buttons);
+
+            //资源里没有的程序集交回运行时，不在处理中抛出
+            Ui.WithMainForm(form => Assert.Null(Ui.Call(form, "CurrentDomain_AssemblyResolve", null, new ResolveEventArgs("No.Such.Assembly, Version=1.0.0.0"))));
         }
     }
 }
