@@ -328,6 +328,7 @@ namespace lorrelio
             this.picCurveShow.TabIndex = 0;
             this.picCurveShow.TabStop = false;
             this.picCurveShow.Resize += new System.EventHandler(this.picCurveShow_Resize);
+            this.picCurveShow.DoubleClick += new System.EventHandler(this.picCurveShow_DoubleClick);
             // 
             // CurveControl
             // 

@@ -9,6 +9,7 @@ namespace lorrelio
 	{
 		private lorrelio.MyPictureBox picOtherNew;
 		private System.Drawing.Font itemFont1;
+		private float[] shownItems = new float[5];  //最近显示的数值，改变大小时重画
 		#region Private members
 		/// <summary>
 		/// Required designer variable.
@@ -349,18 +350,28 @@ namespace lorrelio
 
             if (isShowTip)//如果要显示那三个点 则执行以下
             {
-                g.DrawPath(new System.Drawing.Pen(Color.Gray, 1.0f), path);//绘制背景
+                Pen tipPen = new System.Drawing.Pen(Color.Gray, 1.0f);
+                Font tipFont = new Font("Nirmala UI", 12f);
+                SolidBrush mediumBrush = new SolidBrush(this.mediumValueBrushColor);
+                SolidBrush lowBrush = new SolidBrush(this.lowValueBrushColor);
+                SolidBrush highBrush = new SolidBrush(this.highValueBrushColor);
+                g.DrawPath(tipPen, path);//绘制背景
 
                 float offSet = 10;
                 float offSet1 = 11;
                 float offSet2 = 9;
                 float offSet3 = 6;
-                g.FillEllipse(new SolidBrush(this.mediumValueBrushColor), 255, offSet1, 10, 10);
-                g.DrawString("正常", new Font("Nirmala UI", 12f), new SolidBrush(this.mediumValueBrushColor), 255 + offSet, offSet3);
-                g.FillEllipse(new SolidBrush(this.lowValueBrushColor), 255 + 50, offSet1, 10, 10);
-                g.DrawString("注意", new Font("Nirmala UI", 12f), new SolidBrush(this.lowValueBrushColor), 255 + 50 + offSet + 3, offSet3);
-                g.FillEllipse(new SolidBrush(this.highValueBrushColor), 255 + 50 + 50, offSet1, 10, 10);
-                g.DrawString("预警", new Font("Nirmala UI", 12f), new SolidBrush(this.highValueBrushColor), 255 + 50 + 50 + offSet + 3, offSet3 - 1);
+                g.FillEllipse(mediumBrush, 255, offSet1, 10, 10);
+                g.DrawString("正常", tipFont, mediumBrush, 255 + offSet, offSet3);
+                g.FillEllipse(lowBrush, 255 + 50, offSet1, 10, 10);
+                g.DrawString("注意", tipFont, lowBrush, 255 + 50 + offSet + 3, offSet3);
+                g.FillEllipse(highBrush, 255 + 50 + 50, offSet1, 10, 10);
+                g.DrawString("预警", tipFont, highBrush, 255 + 50 + 50 + offSet + 3, offSet3 - 1);
+                tipPen.Dispose();
+                tipFont.Dispose();
+                mediumBrush.Dispose();
+                lowBrush.Dispose();
+                highBrush.Dispose();
 
             }
 
@@ -369,23 +380,28 @@ namespace lorrelio
             g.DrawLine(p, new Point(0, picOtherNew.Height - 25), new Point(picOtherNew.Width, picOtherNew.Height - 25));
             if (isShowTitle)//如果要求显示标题文字 则执行以下
             {
-                g.DrawString(title, titleFont, new SolidBrush(titleBrushColor), new PointF(picOtherNew.Width/3 - title.Length * titleFont.Size / 1.5f, 10));
+                using (SolidBrush titleBrush = new SolidBrush(titleBrushColor))
+                    g.DrawString(title, titleFont, titleBrush, new PointF(picOtherNew.Width/3 - title.Length * titleFont.Size / 1.5f, 10));
             }
 
-            itemFont1=new Font("Nirmala UI", 16f,FontStyle.Regular);
+            Font itemFont = itemFont1 ?? new Font("Nirmala UI", itemFontSize1, FontStyle.Regular);  //未设置ItemFont1时按ItemFontSize1
+            SolidBrush itemBrush = new SolidBrush(itemBrushColor);
 
 			float x;
 			float y;
             float off_x = 13f;
             x = this.Width / 10;
             y = picOtherNew.Height - 26;
-            g.DrawString(itemString1,itemFont1,new SolidBrush(itemBrushColor),new PointF(x*1-itemString1.Length*itemFont1.Size/2-off_x + 2,y));
-			g.DrawString(itemString2,itemFont1,new SolidBrush(itemBrushColor),new PointF(x*3-itemString2.Length*itemFont1.Size/2-off_x+2,y));
-			g.DrawString(itemString3,itemFont1,new SolidBrush(itemBrushColor),new PointF(x*5-itemString3.Length*itemFont1.Size/2-off_x,y));
-			g.DrawString(itemString4,itemFont1,new SolidBrush(itemBrushColor),new PointF(x*7-itemString4.Length*itemFont1.Size/2-off_x,y));
-			g.DrawString(itemString5,itemFont1,new SolidBrush(itemBrushColor),new PointF(x*9-itemString5.Length*itemFont1.Size/2-off_x,y));	
+            g.DrawString(itemString1,itemFont,itemBrush,new PointF(x*1-itemString1.Length*itemFont.Size/2-off_x + 2,y));
+			g.DrawString(itemString2,itemFont,itemBrush,new PointF(x*3-itemString2.Length*itemFont.Size/2-off_x+2,y));
+			g.DrawString(itemString3,itemFont,itemBrush,new PointF(x*5-itemString3.Length*itemFont.Size/2-off_x,y));
+			g.DrawString(itemString4,itemFont,itemBrush,new PointF(x*7-itemString4.Length*itemFont.Size/2-off_x,y));
+			g.DrawString(itemString5,itemFont,itemBrush,new PointF(x*9-itemString5.Length*itemFont.Size/2-off_x,y));	
             
-            
+            itemBrush.Dispose();
+            if (itemFont != itemFont1) itemFont.Dispose();
+            p.Dispose();
+            path.Dispose();
             g.Dispose();
             return NewB;
 						
@@ -399,6 +415,7 @@ namespace lorrelio
 
             if (item1 < 0 || item2 < 0 || item3 < 0 || item4 < 0 || item5 < 0)
                 return; 
+            shownItems = new[] { item1, item2, item3, item4, item5 };
 			if(picOtherNew.Height!=lastTimeSystemWindowHeight||picOtherNew.Width!=lastTimeSystemWindowWidth)
 			{
 				RefurbishArray();
@@ -418,11 +435,11 @@ namespace lorrelio
             float y;
             y = picOtherNew.Height - 25;
 			float width=this.Width/11;
-			g.DrawLine(new Pen(ItemLineColor1,width),new PointF(x*1+lineOffset,y),new PointF(x*1+lineOffset,y-(item1*hValue)));
-			g.DrawLine(new Pen(ItemLineColor2,width),new PointF(x*3+lineOffset,y),new PointF(x*3+lineOffset,y-(item2*hValue)));
-			g.DrawLine(new Pen(ItemLineColor3,width),new PointF(x*5+lineOffset,y),new PointF(x*5+lineOffset,y-(item3*hValue)));
-			g.DrawLine(new Pen(ItemLineColor4,width),new PointF(x*7+lineOffset,y),new PointF(x*7+lineOffset,y-(item4*hValue)));
-			g.DrawLine(new Pen(ItemLineColor5,width),new PointF(x*9+lineOffset,y),new PointF(x*9+lineOffset,y-(item5*hValue)));
+			using (Pen linePen = new Pen(ItemLineColor1,width)) g.DrawLine(linePen,new PointF(x*1+lineOffset,y),new PointF(x*1+lineOffset,y-(item1*hValue)));
+			using (Pen linePen = new Pen(ItemLineColor2,width)) g.DrawLine(linePen,new PointF(x*3+lineOffset,y),new PointF(x*3+lineOffset,y-(item2*hValue)));
+			using (Pen linePen = new Pen(ItemLineColor3,width)) g.DrawLine(linePen,new PointF(x*5+lineOffset,y),new PointF(x*5+lineOffset,y-(item3*hValue)));
+			using (Pen linePen = new Pen(ItemLineColor4,width)) g.DrawLine(linePen,new PointF(x*7+lineOffset,y),new PointF(x*7+lineOffset,y-(item4*hValue)));
+			using (Pen linePen = new Pen(ItemLineColor5,width)) g.DrawLine(linePen,new PointF(x*9+lineOffset,y),new PointF(x*9+lineOffset,y-(item5*hValue)));
 
 
             float locWidth = -12;
@@ -444,7 +461,8 @@ namespace lorrelio
             {
                 locWidth = locWidthFor1Digits;
             }
-            g.DrawString(item1.ToString(), tmpFont, new SolidBrush(itemvalueColor1), new PointF(x * 1 + locWidth, locHeightOfCenter - (item1 * hValue) - locHeightOffset));
+            using (SolidBrush valueBrush = new SolidBrush(itemvalueColor1))
+                g.DrawString(item1.ToString(), tmpFont, valueBrush, new PointF(x * 1 + locWidth, locHeightOfCenter - (item1 * hValue) - locHeightOffset));
             if (item2 >= 100)
             {
                 locWidth = locWidthFor3Digits;
@@ -457,7 +475,8 @@ namespace lorrelio
             {
                 locWidth = locWidthFor1Digits;
             }
-            g.DrawString(item2.ToString(), tmpFont, new SolidBrush(itemvalueColor2), new PointF(x * 3 + locWidth, locHeightOfCenter - (item2 * hValue) - locHeightOffset));
+            using (SolidBrush valueBrush = new SolidBrush(itemvalueColor2))
+                g.DrawString(item2.ToString(), tmpFont, valueBrush, new PointF(x * 3 + locWidth, locHeightOfCenter - (item2 * hValue) - locHeightOffset));
             if (item3 >= 100)
             {
                 locWidth = locWidthFor3Digits;
@@ -470,7 +489,8 @@ namespace lorrelio
             {
                 locWidth = locWidthFor1Digits;
             }
-            g.DrawString(item3.ToString(), tmpFont, new SolidBrush(itemvalueColor3), new PointF(x * 5 + locWidth, locHeightOfCenter - (item3 * hValue) - locHeightOffset));
+            using (SolidBrush valueBrush = new SolidBrush(itemvalueColor3))
+                g.DrawString(item3.ToString(), tmpFont, valueBrush, new PointF(x * 5 + locWidth, locHeightOfCenter - (item3 * hValue) - locHeightOffset));
             if (item4 >= 100)
             {
                 locWidth = locWidthFor3Digits;
@@ -483,7 +503,8 @@ namespace lorrelio
             {
                 locWidth = locWidthFor1Digits;
             }
-            g.DrawString(item4.ToString(), tmpFont, new SolidBrush(itemvalueColor4), new PointF(x * 7 + locWidth, locHeightOfCenter - (item4 * hValue) - locHeightOffset));
+            using (SolidBrush valueBrush = new SolidBrush(itemvalueColor4))
+                g.DrawString(item4.ToString(), tmpFont, valueBrush, new PointF(x * 7 + locWidth, locHeightOfCenter - (item4 * hValue) - locHeightOffset));
             if (item5 >= 100)
             {
                 locWidth = locWidthFor3Digits;
@@ -496,8 +517,10 @@ namespace lorrelio
             {
                 locWidth = locWidthFor1Digits;
             }
-            g.DrawString(item5.ToString(), tmpFont, new SolidBrush(itemvalueColor5), new PointF(x * 9 + locWidth, locHeightOfCenter - (item5 * hValue) - locHeightOffset));
+            using (SolidBrush valueBrush = new SolidBrush(itemvalueColor5))
+                g.DrawString(item5.ToString(), tmpFont, valueBrush, new PointF(x * 9 + locWidth, locHeightOfCenter - (item5 * hValue) - locHeightOffset));
 
+            tmpFont.Dispose();
             g.Dispose();
             Image oldImage = picOtherNew.Image;
 			picOtherNew.Image = NewB;
@@ -624,7 +647,7 @@ namespace lorrelio
 
 		private void picOtherNew_Redize(object sender, System.EventArgs e)
 		{
-			ShowOtherNewImage(0,0,0,0,0);
+			ShowOtherNewImage(shownItems[0], shownItems[1], shownItems[2], shownItems[3], shownItems[4]);
 		}
 	}
 }

@@ -334,6 +334,7 @@ namespace lorrelio
 
         private int lastTimeSystemWindowHeight = 0;
         private int lastTimeSystemWindowWidth = 0;
+        private float[] shownItems = new float[5];  //最近显示的数值，改变大小时重画
         //背景参数
         //背景图
         Color backGroundColor = Color.FromArgb(59, 46, 88);
@@ -407,33 +408,47 @@ namespace lorrelio
             path.CloseFigure();
             if (isShowTip == true)
             {
-                g.DrawPath(new Pen(Color.Gray, 1), path);
+                Pen tipPen = new Pen(Color.Gray, 1);
+                Font tipFont = new Font("Nirmala UI", 12);
+                SolidBrush mediumBrush = new SolidBrush(mediumValueBrushColor);
+                SolidBrush lowBrush = new SolidBrush(lowValueBrushColor);
+                SolidBrush highBrush = new SolidBrush(highValueBrushColor);
+                g.DrawPath(tipPen, path);
                 float WidthLocation = 11;
                 float HeightLocation = 6;
-                g.FillEllipse(new SolidBrush(mediumValueBrushColor), 255, WidthLocation, 10, 10);
-                g.DrawString("正常", new Font("Nirmala UI", 12), new SolidBrush(mediumValueBrushColor), 265, HeightLocation);
-                g.FillEllipse(new SolidBrush(lowValueBrushColor), 305, WidthLocation, 10, 10);
-                g.DrawString("注意", new Font("Nirmala UI", 12), new SolidBrush(lowValueBrushColor), 318, HeightLocation);
-                g.FillEllipse(new SolidBrush(highValueBrushColor), 358, WidthLocation, 10, 10);
-                g.DrawString("预警", new Font("Nirmala UI", 12), new SolidBrush(highValueBrushColor), 370, HeightLocation - 1);
+                g.FillEllipse(mediumBrush, 255, WidthLocation, 10, 10);
+                g.DrawString("正常", tipFont, mediumBrush, 265, HeightLocation);
+                g.FillEllipse(lowBrush, 305, WidthLocation, 10, 10);
+                g.DrawString("注意", tipFont, lowBrush, 318, HeightLocation);
+                g.FillEllipse(highBrush, 358, WidthLocation, 10, 10);
+                g.DrawString("预警", tipFont, highBrush, 370, HeightLocation - 1);
+                tipPen.Dispose();
+                tipFont.Dispose();
+                mediumBrush.Dispose();
+                lowBrush.Dispose();
+                highBrush.Dispose();
             }
             Pen penLine = new Pen(backPenColor, backPenSize);
             g.DrawLine(penLine, 0, picRRNew.Height - 25, picRRNew.Width, picRRNew.Height - 25);
             if (isShowTitle == true)
             {
-                g.DrawString(title, titleFont, new SolidBrush(titleBrushColor), new PointF((float)(picRRNew.Width / 3 - title.Length * titleFont.Size / 1.5), 10));
+                using (SolidBrush titleBrush = new SolidBrush(titleBrushColor))
+                    g.DrawString(title, titleFont, titleBrush, new PointF((float)(picRRNew.Width / 3 - title.Length * titleFont.Size / 1.5), 10));
             }
             float stepWidth, locHeight, locWidth;
             stepWidth = this.Width / 10;
             locHeight = picRRNew.Height - 28;
             locWidth = -1;
-            Font itemFont1 = new Font("Nirmala UI", 18, FontStyle.Regular);
-            g.DrawString(itemString1, itemFont1, new SolidBrush(itemBrushColor), new PointF(stepWidth * 1 - itemString1.Length * itemFont1.Size / 2 - locWidth, locHeight));
-            g.DrawString(itemString2, itemFont1, new SolidBrush(itemBrushColor), new PointF(stepWidth * 3 - itemString2.Length * itemFont1.Size / 2 - locWidth, locHeight));
-            g.DrawString(itemString3, itemFont1, new SolidBrush(itemBrushColor), new PointF(stepWidth * 5 - itemString3.Length * itemFont1.Size / 2 - locWidth + 1, locHeight));
-            g.DrawString(itemString4, itemFont1, new SolidBrush(itemBrushColor), new PointF(stepWidth * 7 - itemString4.Length * itemFont1.Size / 2 - locWidth + 0, locHeight));
-            g.DrawString(itemString5, itemFont1, new SolidBrush(itemBrushColor), new PointF(stepWidth * 9 - itemString5.Length * itemFont1.Size / 2 - locWidth + 3, locHeight));
+            SolidBrush itemBrush = new SolidBrush(itemBrushColor);
+            g.DrawString(itemString1, itemFont1, itemBrush, new PointF(stepWidth * 1 - itemString1.Length * itemFont1.Size / 2 - locWidth, locHeight));
+            g.DrawString(itemString2, itemFont1, itemBrush, new PointF(stepWidth * 3 - itemString2.Length * itemFont1.Size / 2 - locWidth, locHeight));
+            g.DrawString(itemString3, itemFont1, itemBrush, new PointF(stepWidth * 5 - itemString3.Length * itemFont1.Size / 2 - locWidth + 1, locHeight));
+            g.DrawString(itemString4, itemFont1, itemBrush, new PointF(stepWidth * 7 - itemString4.Length * itemFont1.Size / 2 - locWidth + 0, locHeight));
+            g.DrawString(itemString5, itemFont1, itemBrush, new PointF(stepWidth * 9 - itemString5.Length * itemFont1.Size / 2 - locWidth + 3, locHeight));
 
+            itemBrush.Dispose();
+            penLine.Dispose();
+            path.Dispose();
             g.Dispose();
             return RRNewImag;
         }
@@ -442,6 +457,7 @@ namespace lorrelio
         {
             if (item1 < 0 || item2 < 0 || item3 < 0 || item4 < 0 || item5 < 0)
                 return;
+            shownItems = new[] { item1, item2, item3, item4, item5 };
             if (picRRNew.Height != lastTimeSystemWindowHeight || picRRNew.Width != lastTimeSystemWindowWidth)
             {
                 RefurbishArray();
@@ -461,11 +477,11 @@ namespace lorrelio
             float locHeight = picRRNew.Height - 25;
             float lineWidth = this.Width / 11; //设置指示线宽;
             //线条
-            g.DrawLine(new Pen(ItemLineColor1, lineWidth), new PointF(stepWidth * 1 + lineOffset + 2.5f, locHeight), new PointF(stepWidth * 1 + lineOffset + 2.5f, locHeight - item1 * hValue));
-            g.DrawLine(new Pen(ItemLineColor2, lineWidth), new PointF(stepWidth * 3 + lineOffset, locHeight), new PointF(stepWidth * 3 + lineOffset, locHeight - item2 * hValue));
-            g.DrawLine(new Pen(ItemLineColor3, lineWidth), new PointF(stepWidth * 5 + lineOffset, locHeight), new PointF(stepWidth * 5 + lineOffset, locHeight - item3 * hValue));
-            g.DrawLine(new Pen(ItemLineColor4, lineWidth), new PointF(stepWidth * 7 + lineOffset, locHeight), new PointF(stepWidth * 7 + lineOffset, locHeight - item4 * hValue));
-            g.DrawLine(new Pen(ItemLineColor5, lineWidth), new PointF(stepWidth * 9 + lineOffset, locHeight), new PointF(stepWidth * 9 + lineOffset, locHeight - item5 * hValue));
+            using (Pen linePen = new Pen(ItemLineColor1, lineWidth)) g.DrawLine(linePen, new PointF(stepWidth * 1 + lineOffset + 2.5f, locHeight), new PointF(stepWidth * 1 + lineOffset + 2.5f, locHeight - item1 * hValue));
+            using (Pen linePen = new Pen(ItemLineColor2, lineWidth)) g.DrawLine(linePen, new PointF(stepWidth * 3 + lineOffset, locHeight), new PointF(stepWidth * 3 + lineOffset, locHeight - item2 * hValue));
+            using (Pen linePen = new Pen(ItemLineColor3, lineWidth)) g.DrawLine(linePen, new PointF(stepWidth * 5 + lineOffset, locHeight), new PointF(stepWidth * 5 + lineOffset, locHeight - item3 * hValue));
+            using (Pen linePen = new Pen(ItemLineColor4, lineWidth)) g.DrawLine(linePen, new PointF(stepWidth * 7 + lineOffset, locHeight), new PointF(stepWidth * 7 + lineOffset, locHeight - item4 * hValue));
+            using (Pen linePen = new Pen(ItemLineColor5, lineWidth)) g.DrawLine(linePen, new PointF(stepWidth * 9 + lineOffset, locHeight), new PointF(stepWidth * 9 + lineOffset, locHeight - item5 * hValue));
             //绘制数值
 
             float locWidth = -12;
@@ -482,35 +498,41 @@ namespace lorrelio
                 locWidth = locWidthFor2Digits;
             else
                 locWidth = locWidthFor1Digits;
-            g.DrawString(item1.ToString(), font, new SolidBrush(itemvalueColor1), new PointF(stepWidth * 1 + locWidth, locHeightOfCenter - item1 * hValue - locHeightOffset));
+            using (SolidBrush valueBrush = new SolidBrush(itemvalueColor1))
+                g.DrawString(item1.ToString(), font, valueBrush, new PointF(stepWidth * 1 + locWidth, locHeightOfCenter - item1 * hValue - locHeightOffset));
             if (item2 >= 100)
                 locWidth = locWidthFor3Digits;
             else if (item2 >= 10)
                 locWidth = locWidthFor2Digits;
             else
                 locWidth = locWidthFor1Digits;
-            g.DrawString(item2.ToString(), font, new SolidBrush(itemvalueColor2), new PointF(stepWidth * 3 + locWidth, locHeightOfCenter - item2 * hValue - locHeightOffset));
+            using (SolidBrush valueBrush = new SolidBrush(itemvalueColor2))
+                g.DrawString(item2.ToString(), font, valueBrush, new PointF(stepWidth * 3 + locWidth, locHeightOfCenter - item2 * hValue - locHeightOffset));
             if (item3 >= 100)
                 locWidth = locWidthFor3Digits;
             else if (item3 >= 10)
                 locWidth = locWidthFor2Digits;
             else
                 locWidth = locWidthFor1Digits;
-            g.DrawString(item3.ToString(), font, new SolidBrush(itemvalueColor3), new PointF(stepWidth * 5 + locWidth, locHeightOfCenter - item3 * hValue - locHeightOffset));
+            using (SolidBrush valueBrush = new SolidBrush(itemvalueColor3))
+                g.DrawString(item3.ToString(), font, valueBrush, new PointF(stepWidth * 5 + locWidth, locHeightOfCenter - item3 * hValue - locHeightOffset));
             if (item4 >= 100)
                 locWidth = locWidthFor3Digits;
             else if (item4 >= 10)
                 locWidth = locWidthFor2Digits;
             else
                 locWidth = locWidthFor1Digits;
-            g.DrawString(item4.ToString(), font, new SolidBrush(itemvalueColor4), new PointF(stepWidth * 7 + locWidth, locHeightOfCenter - item4 * hValue - locHeightOffset));
+            using (SolidBrush valueBrush = new SolidBrush(itemvalueColor4))
+                g.DrawString(item4.ToString(), font, valueBrush, new PointF(stepWidth * 7 + locWidth, locHeightOfCenter - item4 * hValue - locHeightOffset));
             if (item5 >= 100)
                 locWidth = locWidthFor3Digits;
             else if (item5 >= 10)
                 locWidth = locWidthFor2Digits;
             else
                 locWidth = locWidthFor1Digits;
-            g.DrawString(item5.ToString(), font, new SolidBrush(itemvalueColor5), new PointF(stepWidth * 9 + locWidth, locHeightOfCenter - item5 * hValue - locHeightOffset));
+            using (SolidBrush valueBrush = new SolidBrush(itemvalueColor5))
+                g.DrawString(item5.ToString(), font, valueBrush, new PointF(stepWidth * 9 + locWidth, locHeightOfCenter - item5 * hValue - locHeightOffset));
+            font.Dispose();
             g.Dispose();
             Image oldImage = picRRNew.Image;
             picRRNew.Image = RRNewImag;
@@ -556,7 +578,7 @@ namespace lorrelio
         //自适应
         private void picRRNew_Redize(object sender, System.EventArgs e)
         {
-            ShowRRNewImage(0, 0, 0, 0, 0);
+            ShowRRNewImage(shownItems[0], shownItems[1], shownItems[2], shownItems[3], shownItems[4]);
         }
 
 

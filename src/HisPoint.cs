@@ -88,6 +88,7 @@ namespace lorrelio
         {
             // 该调用是 Windows.Forms 窗体设计器所必需的。
             InitializeComponent();
+            noteMessages = new PointValue[maxNote];
             //重绘控件、清除重绘时背景闪烁问题
             this.SetStyle(ControlStyles.UserPaint, true);
             this.SetStyle(ControlStyles.AllPaintingInWmPaint, true);
@@ -308,7 +309,8 @@ namespace lorrelio
             //绘制网格线
             grMain.DrawLine(penGridColor, 0, picPoint.Height - coorX, picPoint.Width - coorX, 0);
             //绘制X轴名称 
-            grMain.DrawString(titleString, titleFont, titleColor, new PointF((this.Width / 3) - titleString.Length * (titleFont.Size / 2), this.Height - 25));
+            using (SolidBrush titleBrush = new SolidBrush(titleColot))
+                grMain.DrawString(title, titleFont, titleBrush, new PointF((this.Width / 3) - title.Length * (titleFont.Size / 2), this.Height - 25));
 
             penGridColor.Dispose();
             gPBKColor.Dispose();
@@ -338,7 +340,7 @@ namespace lorrelio
             grMain.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
             SolidBrush gPointColor = new SolidBrush(this.PointColor);
             //绘制波形       
-            if (noteNow > 1)
+            if (noteNow > 0)
             {
                 RectangleF[] points = new RectangleF[noteNow];
                 RectangleF[] PointName;
@@ -360,7 +362,9 @@ namespace lorrelio
                 Array.Copy(points, 0, PointName, 0, noteMax);
                 grMain.FillRectangles(gPointColor, PointName);
             }
+            Image oldImage = picPoint.Image;
             picPoint.Image = bmp;
+            oldImage?.Dispose();
             grMain.Dispose();
             gPointColor.Dispose();
         }
@@ -377,13 +381,13 @@ namespace lorrelio
         {
             if (noteNow >= maxNote - 1)
             {
-                for (int i = 0; i < noteNow; ++i)
+                for (int i = 0; i < noteNow - 1; ++i)
                 {
                     //数据跟移
                     noteMessages[i] = noteMessages[i + 1];
                 }
-                noteMessages[noteNow].X = (picPoint.Width - coorX) / 200 * ValueX + coorX;
-                noteMessages[noteNow].Y = picPoint.Height - coorX - (picPoint.Height - coorX) / 200 * ValueY;
+                noteMessages[noteNow - 1].X = (picPoint.Width - coorX) / 200 * ValueX + coorX;
+                noteMessages[noteNow - 1].Y = picPoint.Height - coorX - (picPoint.Height - coorX) / 200 * ValueY;
             }
             else
             {
@@ -402,7 +406,6 @@ namespace lorrelio
 
         private void picPoint_Load(object sender, System.EventArgs e)
         {
-            noteMessages = new PointValue[maxNote];
             lastTimeSystemWindowHeight = picPoint.Height;
             lastTimeSystemWindowWidth = picPoint.Width;
         }

@@ -106,6 +106,7 @@ namespace lorrelio
         public MyPoint()
         {
             InitializeComponent();
+            noteMessages = new PointValue[maxNote];
             SetStyle(ControlStyles.UserPaint, true);
             SetStyle(ControlStyles.AllPaintingInWmPaint, true);
             SetStyle(ControlStyles.DoubleBuffer, true);  //禁止“擦除背景”
@@ -564,7 +565,8 @@ namespace lorrelio
             backGraphics.DrawLine(BackGroundGridPen, 0,  picPoint.Height - coorX, picPoint.Width - coorX, 0);//斜线分界标准线
 
             if (isShowTitle)
-                backGraphics.DrawString(titleString, titleFont, new SolidBrush(titleColor), new PointF( this.Width / 3 - titleString.Length * titleFont.Size / 2, this.Height - 25));
+                using (SolidBrush titleBrush = new SolidBrush(titleColor))
+                    backGraphics.DrawString(titleString, titleFont, titleBrush, new PointF( this.Width / 3 - titleString.Length * titleFont.Size / 2, this.Height - 25));
 
 
             //释放
@@ -609,7 +611,7 @@ namespace lorrelio
 
             System.Drawing.SolidBrush brushPoint = new SolidBrush(PointColor);
 
-            if (noteNow > 1)
+            if (noteNow > 0)
             {
                 RectangleF[] backRectangleF = new RectangleF[noteNow];
 
@@ -635,7 +637,9 @@ namespace lorrelio
             }
 
             //显示画的图    
+            Image oldImage = picPoint.Image;
             picPoint.Image = backBmp;
+            if (oldImage != null && picPoint.IsHandleCreated) picPoint.BeginInvoke(new Action(oldImage.Dispose));  //也由定时器线程调用：旧图在界面线程画完后再释放
 
             brushPoint.Dispose();
             backGraphics.Dispose();
@@ -692,7 +696,6 @@ namespace lorrelio
         #region 系统自自定义事件
         private void picPoint_Load(object sender, System.EventArgs e)
         {
-            noteMessages = new PointValue[maxNote]; 
             lastTimeSystemWindowHeight = picPoint.Height;
             lastTimeSystemWindowWidth = picPoint.Width;
         }

@@ -9,6 +9,7 @@ namespace lorrelio
         protected override void OnPaintBackground(PaintEventArgs e)
         {
             //不让默认的panel在背景中绘制图片了
+            if (this.BackgroundImage == null) base.OnPaintBackground(e);
         }
 
         protected override void OnPaint(PaintEventArgs e)

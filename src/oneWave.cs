@@ -96,6 +96,7 @@ namespace lorrelio
         public oneWave()
         {
             InitializeComponent();
+            noteMessages = new PointValue[maxNote];
             SetStyle(ControlStyles.UserPaint, true);
             SetStyle(ControlStyles.AllPaintingInWmPaint, true);
             SetStyle(ControlStyles.DoubleBuffer, true);  //禁止“擦除背景”
@@ -478,7 +479,8 @@ namespace lorrelio
             backGraphics.DrawLine(penGrid, picPoint.Width - coorX-1, 0, picPoint.Width - coorX-1, picPoint.Height - coorX);  //竖线
 
 
-            backGraphics.DrawString(titleString, titleFont, new SolidBrush(titleColor), new PointF(this.Width / 3 - titleString.Length * titleFont.Size / 2, this.Height-25));
+            using (SolidBrush titleBrush = new SolidBrush(titleColor))
+                backGraphics.DrawString(titleString, titleFont, titleBrush, new PointF(this.Width / 3 - titleString.Length * titleFont.Size / 2, this.Height-25));
 
             //释放
 
@@ -552,14 +554,18 @@ namespace lorrelio
 
                 PointRectangleF = new RectangleF[minCount];//定义长度
                 Array.Copy(backRectangleF, 0, PointRectangleF, 0, minCount);
+                Array.Resize(ref _points, minCount);  //只画原点右侧的点
 
-                backGraphics.DrawLines(penPoint, _points);
+                if (minCount > 1)
+                    backGraphics.DrawLines(penPoint, _points);
 
 
             }
 
             //显示画的图    
+            Image oldImage = picPoint.Image;
             picPoint.Image = backBmp;
+            oldImage?.Dispose();
 
 
             penPoint.Dispose();
@@ -619,7 +625,6 @@ namespace lorrelio
         #region 系统自自定义事件
         private void picPoint_Load(object sender, System.EventArgs e)
         {
-            noteMessages = new PointValue[maxNote];
             lastTimeSystemWindowHeight = picPoint.Height;
             lastTimeSystemWindowWidth = picPoint.Width;
 

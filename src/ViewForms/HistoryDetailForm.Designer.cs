@@ -32,6 +32,7 @@ namespace lorrelio.ViewForms
             this.hisPoint1.Location = new System.Drawing.Point(340, 20);
             this.hisPoint1.Name = "hisPoint1";
             this.hisPoint1.Size = new System.Drawing.Size(300, 300);
+            this.hisPoint1.Title = "RR间期";
             // 
             // reportState1
             // 

@@ -101,6 +101,34 @@ namespace lorrelio.Tests
                 //特征波形：缓冲区满后最新的值在所画的最后一点
                 for (int i = 0; i <= 1000; i++) wave.ShowAddValue(i % 100, i % 100);
                 Assert.Equal(250 - 1000 % 100, wave.NoteMessages[wave.noteNow - 1].Y);
+                //原点左侧的点不画，也不连到角上；旧图被释放；显示前也能加点
+                PictureBox wavePicture = Ui.Get<PictureBox>(wave, "picPoint");
+                wave.showWave();
+                Image old = wavePicture.Image;
+                wave.noteNow = 0;
+                wave.NoteMessages = new oneWave.PointValue[1000];
+                foreach (int x in new[] { -10, -10, 10, 20 }) wave.ShowAddValue(x, 100);
+                wave.showWave();
+                Bitmap drawn = (Bitmap)wavePicture.Image;
+                Assert.DoesNotContain(Enumerable.Range(0, 45 * 250).Select(i => drawn.GetPixel(i % 45, i / 45)), c => c.R - c.G > 100 && c.R - c.B > 50);
+                Assert.Throws<ArgumentException>(() => old.Width);
+                using (oneWave hidden = new oneWave()) hidden.ShowAddValue(1, 1);
+
+                //历史散点图：一个点也画；缓冲区满后最新的值在所画的最后一点；标题用所设的文字和颜色；旧图被释放
+                HisPoint history = new HisPoint { Location = new Point(310, 0), TitleColot = Color.Lime };
+                host.Controls.Add(history);
+                PictureBox historyPicture = Ui.Get<PictureBox>(history, "picPoint");
+                history.showPoint();
+                old = historyPicture.Image;
+                history.ShowAddValue(100, 100);
+                history.showPoint();
+                Bitmap points = (Bitmap)historyPicture.Image;
+                Assert.Equal(Color.Red.ToArgb(), points.GetPixel(175, 125).ToArgb());
+                Assert.Contains(Enumerable.Range(0, 300 * 30).Select(i => points.GetPixel(i % 300, 270 + i / 300)), c => c.G > 200 && c.R < 100 && c.B < 100);
+                Assert.Throws<ArgumentException>(() => old.Width);
+                for (int i = 1; i < 59999; i++) history.ShowAddValue(i % 100, 0);
+                history.ShowAddValue(200, 0);  //200：最右边
+                Assert.Equal(300, history.NoteMessages[history.noteNow - 1].X);
 
                 //第6项为“不好”档：第二次显示仍只画到“不好”一栏
                 prices.Item6LineState = 1;

@@ -164,6 +164,20 @@ namespace lorrelio.Tests
             return (int)value.GetType().GetField("Y").GetValue(value);
         }
 
+        /// <summary>Draws with each of two settings; whether the label row at the bottom differs.</summary>
+        static bool LabelsDiffer(Control chart, string picture, Action first, Action second, Action show)
+        {
+            first();
+            show();
+            using (Bitmap before = new Bitmap(Ui.Get<PictureBox>(chart, picture).Image))
+            {
+                second();
+                show();
+                Bitmap after = (Bitmap)Ui.Get<PictureBox>(chart, picture).Image;
+                return Enumerable.Range(0, after.Width).Any(x => after.GetPixel(x, after.Height - 10) != before.GetPixel(x, after.Height - 10));
+            }
+        }
+
         [Fact]
         public void LiveChartsDrawTheNewestValuesAndReleaseOldImages()
         {
@@ -188,11 +202,19 @@ namespace lorrelio.Tests
                 //坐标零点右侧不足两点时不画曲线
                 curve.CarveCoordinate = 600;
                 curve.ShowAddValue(50);
+                //双击放大
+                Ui.Call(curvePicture, "OnDoubleClick", EventArgs.Empty);
+                Assert.Equal(DockStyle.Fill, curve.Dock);
 
-                //散点图：第二个点加入后即显示
+                //散点图：每个点加入后即显示，第一个点也画，旧图被释放
+                PictureBox scatterPicture = Ui.Get<PictureBox>(scatter, "picPoint");
                 scatter.ShowAddValue(100, 60);
+                Assert.Equal(Color.Red.ToArgb(), ((Bitmap)scatterPicture.Image).GetPixel(176, 176).ToArgb());
+                old = scatterPicture.Image;
                 scatter.ShowAddValue(100, 60);
-                Assert.Equal(Color.Red.ToArgb(), ((Bitmap)Ui.Get<PictureBox>(scatter, "picPoint").Image).GetPixel(176, 176).ToArgb());
+                Assert.Equal(Color.Red.ToArgb(), ((Bitmap)scatterPicture.Image).GetPixel(176, 176).ToArgb());
+                Ui.Pump(200);
+                Assert.Throws<ArgumentException>(() => old.Width);
 
                 //HRV：定时器刷新后旧图被释放
                 hrv.ShowRRNewImage(16, 18, 20, 1, 3);
@@ -200,6 +222,22 @@ namespace lorrelio.Tests
                 hrv.ShowRRNewImage(16, 18, 21, 1, 3);
                 Ui.Pump(200);
                 Assert.Throws<ArgumentException>(() => old.Width);
+                //改变大小后仍画着最近的数值
+                hrv.Width = 380;
+                Assert.Equal(Color.DarkGreen.ToArgb(), ((Bitmap)Ui.Get<PictureBox>(hrv, "picRRNew").Image).GetPixel(54, 206).ToArgb());
+                //所设的项目字体用于画图
+                Assert.True(LabelsDiffer(hrv, "picRRNew", () => hrv.ItemFont1 = new Font("Nirmala UI", 8), () => hrv.ItemFont1 = new Font("Nirmala UI", 30), () => hrv.ShowRRNewImage(16, 18, 21, 1, 3)));
+
+                //基础信息：同样在改变大小后仍画着数值；项目字体按所设的字号，或所设的字体且不被换掉
+                DrawOthers others = new DrawOthers { Location = new Point(0, 310), Size = new Size(411, 240) };
+                host.Controls.Add(others);
+                hrv.Visible = false;
+                Assert.True(LabelsDiffer(others, "picOtherNew", () => others.ItemFontSize1 = 8, () => others.ItemFontSize1 = 30, () => others.ShowOtherNewImage(75, 98, 120, 80, 85)));
+                Font chosen = new Font("Nirmala UI", 12);
+                others.ItemFont1 = chosen;
+                others.Width = 380;
+                Assert.Same(chosen, others.ItemFont1);
+                Assert.Equal(Color.DarkGreen.ToArgb(), ((Bitmap)Ui.Get<PictureBox>(others, "picOtherNew").Image).GetPixel(48, 180).ToArgb());
             }
         }
     }

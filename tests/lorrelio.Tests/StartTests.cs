@@ -1,5 +1,6 @@
 using lorrelio.MyControl;
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -36,6 +37,19 @@ namespace lorrelio.Tests
 
             //资源里没有的程序集交回运行时，不在处理中抛出
             Ui.WithMainForm(form => Assert.Null(Ui.Call(form, "CurrentDomain_AssemblyResolve", null, new ResolveEventArgs("No.Such.Assembly, Version=1.0.0.0"))));
+        }
+
+        [Fact]
+        public void PanelWithoutABackgroundImagePaintsItsColour()
+        {
+            using (Panel panel = (Panel)Activator.CreateInstance(typeof(MainForm).Assembly.GetType("lorrelio.PanelEnhanced")))
+            using (Bitmap image = new Bitmap(40, 40))
+            {
+                panel.Size = image.Size;
+                panel.BackColor = Color.Lime;
+                panel.DrawToBitmap(image, new Rectangle(Point.Empty, image.Size));
+                Assert.Equal(Color.Lime.ToArgb(), image.GetPixel(20, 20).ToArgb());
+            }
         }
     }
 }
