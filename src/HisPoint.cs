@@ -15,8 +15,6 @@ namespace lorrelio
         //标题颜色 
         private System.Drawing.Font titleFont = new Font("宋体", 12, FontStyle.Regular);
         //绘制Title的字体  
-        private System.Drawing.Brush titleColor = System.Drawing.Brushes.Yellow;
-        //绘制Title的颜色
         private float coorX = 50;
         //横坐标原点X
         private float coorY = 0;
@@ -322,7 +320,6 @@ namespace lorrelio
             //返回创建的背景
             return bmp;
         }
-        string titleString = "RR间期";
         /// <summary>绘制散点图</summary>
         public void ShowPoint()
         {
